@@ -1,0 +1,86 @@
+using UnityEngine;
+
+/// <summary>
+/// Same wheel drive and hit report for model 10 or 300; the car stays powered with no rpm cap.
+/// </summary>
+public class Start_Menu_Subaru10 : MonoBehaviour
+{
+	public WheelCollider RealLeftWheel;
+	public WheelCollider FrontLeftWheel;
+	
+	public AudioClip RodesHitSound;
+	private AudioSource RodesHitAudio;		
+	
+	private Start_Menu_Subaru2 car; 
+	
+	
+	public float CarVolume = 1.0f;
+
+
+	public void Awake()
+	{
+		// car is looked up but not used by this component.
+		car =  (Start_Menu_Subaru2)transform.GetComponent(typeof(Start_Menu_Subaru2));
+		
+		CarVolume *= 0.4f;
+		
+		RodesHitAudio = gameObject.AddComponent(typeof(AudioSource)) as AudioSource;
+		RodesHitAudio.loop = false;
+		RodesHitAudio.playOnAwake = false;
+		RodesHitAudio.clip = RodesHitSound;
+		RodesHitAudio.volume = CarVolume;
+	
+	}
+	
+	public void Update()
+	{
+		if(JSelectMenu.PioJeepExo == 10 || JSelectMenu.PioJeepExo == 300)
+		{	
+			JSelectMenu.EngineRPM = RealLeftWheel.rpm;
+			// motorTorque is never reset, so the wheels keep the last torque after CarGo changes.
+			if(JSelectMenu.CarGo == 1){
+				RealLeftWheel.motorTorque	= JSelectMenu.AllmotorTorque;
+				FrontLeftWheel.motorTorque	= JSelectMenu.AllmotorTorque;
+			}
+
+
+			var pap2 = new WheelHit();
+			
+			if ( RealLeftWheel.GetGroundHit(out pap2))
+			{
+				double asd2;
+				asd2 = 0;
+				asd2 = pap2.force;
+
+				// The threshold is 6000 here, far above the 100 used by StartMenuCar.
+				if(!(asd2 <= 6000)){
+
+					JSelectMenu.PoioCarsHit =  10;
+
+				}
+				
+			}
+
+			var pap4 = new WheelHit();
+			
+			if ( FrontLeftWheel.GetGroundHit(out pap4))
+			{
+					double asd4;
+					asd4 = 0;
+					asd4 = pap4.force;
+
+					if(!(asd4 <= 6000)){
+						
+						JSelectMenu.PoioCarsHit =  10;
+						
+					}
+				
+			}
+
+		}
+		
+		// A lowered centre of mass resists rolling over; it is set every frame whatever model is
+		// chosen.
+		rigidbody.centerOfMass = new Vector3(0,-1,0);
+	}
+}

@@ -1,0 +1,84 @@
+using UnityEngine;
+
+/// <summary>
+/// Matches Start_Menu_Subaru10 but answers to model 11 and reports 11 on a hard hit.
+/// </summary>
+public class Start_Menu_Subaru11 : MonoBehaviour
+{
+
+	public WheelCollider RealLeftWheel;
+	public WheelCollider FrontLeftWheel;
+	
+	public AudioClip RodesHitSound;
+	private AudioSource RodesHitAudio;		
+	
+	private Start_Menu_Subaru2 car; 
+	
+	
+	public float CarVolume = 1.0f;
+
+	public void Awake()
+	{
+		car =  (Start_Menu_Subaru2)transform.GetComponent(typeof(Start_Menu_Subaru2));
+
+		CarVolume *= 0.4f;
+		
+		RodesHitAudio = gameObject.AddComponent(typeof(AudioSource)) as AudioSource;
+		RodesHitAudio.loop = false;
+		RodesHitAudio.playOnAwake = false;
+		RodesHitAudio.clip = RodesHitSound;
+		RodesHitAudio.volume = CarVolume;
+	
+	}
+	
+	public void Update()
+	{
+
+		
+		if(JSelectMenu.PioJeepExo == 11 || JSelectMenu.PioJeepExo == 300)
+		{	
+			JSelectMenu.EngineRPM = RealLeftWheel.rpm;
+			if(JSelectMenu.CarGo == 1){
+				RealLeftWheel.motorTorque	= JSelectMenu.AllmotorTorque;
+				FrontLeftWheel.motorTorque	= JSelectMenu.AllmotorTorque;
+			}
+
+
+		var pap0 = new WheelHit();
+			
+		if ( RealLeftWheel.GetGroundHit(out pap0))
+		{
+			double asd0;
+			asd0 = 0;
+			asd0 = pap0.force;
+
+			// Either wheel over 6000 sets the flag; both share one value, so nothing tells which
+			// wheel hit.
+			if(!(asd0 <= 6000)){
+
+				JSelectMenu.PoioCarsHit =  11;
+
+			}
+				
+		}
+
+		var pap1 = new WheelHit();
+			
+		if ( FrontLeftWheel.GetGroundHit(out pap1))
+		{
+			double asd1;
+			asd1 = 0;
+			asd1 = pap1.force;
+
+			if(!(asd1 <= 6000)){
+				
+				JSelectMenu.PoioCarsHit =  11;
+				
+			}
+				
+		}
+	}
+	// This runs outside the model check, so the centre of mass is lowered for every selection.
+	rigidbody.centerOfMass = new Vector3(0,-1,0);
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Adds 10 to stored slot 5 each time this object starts, then saves.
+/// </summary>
+[Serializable]
+public class g : MonoBehaviour
+{
+
+	public virtual void Start()
+	{
+		// The file must be created and read before slot 5 is changed, or the save would overwrite
+		// unread data.
+		FILES_DATA.CreateFile();
+		FILES_DATA.ReadFile();
+		float files;
+		files = PlayerCar_SUBARU.FilesDataDim[5]+10;
+		PlayerCar_SUBARU.FilesDataDim[5] = files;
+		FILES_DATA.SaveFile();
+	}
+
+	public virtual void Update()
+	{
+		
+	}
+}

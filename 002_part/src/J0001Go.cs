@@ -500,8 +500,6 @@ public class J0001Go : UnityEngine.MonoBehaviour
 			a = JSelectMenu.PosoFuel - 1;
 			JSelectMenu.PosoFuel = a;
 			UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("J001Go Poses Benzines exo akoma ", JSelectMenu.PosoFuel));
-			JSelectMenu.PosoFuel = 10;
-			UnityEngine.Debug.Log("<color=red>SOS SOS SOS WARNING  na min xano fuel :</color>na min xano fuel ");
 			FileFuel.SaveFile();
 			go = 45;
 		}

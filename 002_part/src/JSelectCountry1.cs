@@ -23,8 +23,7 @@ public class JSelectCountry1 : MonoBehaviour
         if (GUI.Button(new Rect(Screen.width / 2, Screen.height / 2 + 50, 100,50), "ITALY"))
         {
             JSelectMenu.WhatCountrySelect = 2;
-            // ITALY loads scene 10, while GREECE loads scene 9.
-            Application.LoadLevel(10);
+            Application.LoadLevel(9);
         }
 
 

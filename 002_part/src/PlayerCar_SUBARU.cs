@@ -1197,6 +1197,7 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		if(JSelectMenu.PioJeepExo==0)
 			JSelectMenu.PioJeepExo=3;
 		PosoUpgradeBrake=FilesDataDim[(JSelectMenu.PioJeepExo*4)+17];
+		if(PosoUpgradeBrake<=0)
 			PosoUpgradeBrake=10;
 		PosoUpgradeSuspension=FilesDataDim[(JSelectMenu.PioJeepExo*4)+15];
 		if(PosoUpgradeSuspension<=0)
@@ -1461,6 +1462,7 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		rigidbody.drag= 0.0f;
 		rigidbody.angularDrag= 0.0f;
 		
+		{
 		float DefTarget;
 		DefTarget=0;
 		JointSpring frontleftspring = FrontLeftWheel.suspensionSpring;
@@ -1478,6 +1480,7 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		JointSpring rightSSpring = RealRightWheel.suspensionSpring;
 		rightSSpring.targetPosition = DefTarget;
 		RealRightWheel.suspensionSpring = rightSSpring;
+		}
 
 		rigidbody.interpolation = RigidbodyInterpolation.Interpolate;
 		
@@ -1499,6 +1502,7 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		VasymptoteValue=0.04f;
 		Vstiffness=9000;
 		PosoUpgradeWheels=FilesDataDim[(JSelectMenu.PioJeepExo*4)+16];
+		if(PosoUpgradeWheels<=0)
 			PosoUpgradeWheels=10;
 		
 		// Forward and sideways stiffness start at 9000 times 1.4 and 1.2, which is 12600 and

@@ -22,6 +22,7 @@ public class PosesHoursForGetFuels : MonoBehaviour
 	public virtual void Awake()
 	{
 		Counter = 0;
+		FileFuel.CreateFile();
 		FileFuel.ReadFile();
 		FileFuel.SaveFile();
 		CheckHours();

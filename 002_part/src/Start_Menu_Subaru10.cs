@@ -11,7 +11,7 @@ public class Start_Menu_Subaru10 : MonoBehaviour
 	public AudioClip RodesHitSound;
 	private AudioSource RodesHitAudio;		
 	
-	private Start_Menu_Subaru2 car; 
+	private StartMenuCar car; 
 	
 	
 	public float CarVolume = 1.0f;
@@ -20,7 +20,7 @@ public class Start_Menu_Subaru10 : MonoBehaviour
 	public void Awake()
 	{
 		// car is looked up but not used by this component.
-		car =  (Start_Menu_Subaru2)transform.GetComponent(typeof(Start_Menu_Subaru2));
+		car =  (StartMenuCar)transform.GetComponent(typeof(StartMenuCar));
 		
 		CarVolume *= 0.4f;
 		

@@ -12,14 +12,14 @@ public class Start_Menu_Subaru11 : MonoBehaviour
 	public AudioClip RodesHitSound;
 	private AudioSource RodesHitAudio;		
 	
-	private Start_Menu_Subaru2 car; 
+	private StartMenuCar car; 
 	
 	
 	public float CarVolume = 1.0f;
 
 	public void Awake()
 	{
-		car =  (Start_Menu_Subaru2)transform.GetComponent(typeof(Start_Menu_Subaru2));
+		car =  (StartMenuCar)transform.GetComponent(typeof(StartMenuCar));
 
 		CarVolume *= 0.4f;
 		

@@ -61,13 +61,7 @@ public static class Scenes
 		return b;
 	}
 
-	/// <summary>A GUIText object; its material is the font's (blank) material, as in Unity.</summary>
-	static GUIText Text(string name)
-	{
-		var t = Obj(name, new Vector3(0.5f, 0.5f, 0)).AddComponent<GUIText>();
-		t.material ??= (Material)Blank(typeof(Material), name + "Material");
-		return t;
-	}
+	static GUIText Text(string name) => Obj(name, new Vector3(0.5f, 0.5f, 0)).AddComponent<GUIText>();
 
 	/// <summary>A menu screen: one object with the AudioSource its script plays and the script.</summary>
 	static T Menu<T>() where T : MonoBehaviour
@@ -209,6 +203,7 @@ public static class Scenes
 		p.LastixoFL = Lastixo(p.RodaFLall, "FL"); p.LastixoFR = Lastixo(p.RodaFRall, "FR");
 		p.LastixoRL = Lastixo(p.RodaRLall, "RL"); p.LastixoRR = Lastixo(p.RodaRRall, "RR");
 		p.GearRatio = new[] { 4.3f, 2.6f, 1.9f, 1.5f, 1.2f };
+		p.GetGkazi = 0;
 		p.LapTimeText = Text("LapTimeText");
 		p.SpeedText = Text("SpeedText");
 		p.CenterOfMass = Obj("CenterOfMass", new Vector3(0, -0.3f, 0), car.transform).transform;

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -11,13 +14,15 @@ using Xunit;
 
 /// <summary>
 /// Each test starts as a fresh run of the game: the game's statics as they are at launch, an empty
-/// save folder of its own, and the example host's scenes and prefabs registered.
+/// save folder of its own, and the example host's scenes and prefabs registered. HttpClient's proxy is
+/// a closed loopback port, so the "morefuel" connection check (WWW) never leaves the machine.
 /// </summary>
 public abstract class GameTest : IDisposable
 {
 	static Dictionary<FieldInfo, object> launch;
 	protected readonly string Saves = Path.Combine(Path.GetTempPath(), "rally-tests", Guid.NewGuid().ToString("N"));
 	protected readonly List<string> Log = new List<string>();
+	readonly IWebProxy proxy = HttpClient.DefaultProxy;
 
 	protected GameTest()
 	{
@@ -31,10 +36,15 @@ public abstract class GameTest : IDisposable
 		Host.Reset();
 		Host.Output = Log.Add;
 		Scenes.Register();
+		var closed = new TcpListener(IPAddress.Loopback, 0);
+		closed.Start();
+		HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port);
+		closed.Stop();
 	}
 
-	public void Dispose()
+	public virtual void Dispose()
 	{
+		HttpClient.DefaultProxy = proxy;
 		Host.Reset();
 		Host.Output = Console.WriteLine;
 		if (Directory.Exists(Saves)) Directory.Delete(Saves, true);

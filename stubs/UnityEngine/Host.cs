@@ -31,6 +31,7 @@ namespace UnityEngine
 		public static string LoadedLevelName { get; private set; }
 		public static readonly HashSet<string> Keys = new HashSet<string>();
 		public static readonly Dictionary<string, float> Axes = new Dictionary<string, float>();
+		internal static readonly Dictionary<string, float> axisValues = new Dictionary<string, float>();
 		public static readonly List<Touch> Touches = new List<Touch>();
 		public static readonly List<Control> Drawn = new List<Control>();
 		public static readonly List<string> Errors = new List<string>();
@@ -38,7 +39,7 @@ namespace UnityEngine
 
 		public static void Reset()
 		{
-			scenes.Clear(); prefabs.Clear(); pendingAwake.Clear(); Keys.Clear(); Axes.Clear(); Touches.Clear(); Drawn.Clear(); Errors.Clear();
+			scenes.Clear(); prefabs.Clear(); pendingAwake.Clear(); Keys.Clear(); Axes.Clear(); axisValues.Clear(); Touches.Clear(); Drawn.Clear(); Errors.Clear();
 			foreach (var g in live.ToList()) g.DestroyTree();
 			live.Clear();
 			pendingLoad = null; click = null; clickNow = null; held = null; building = assetMode = false;
@@ -133,6 +134,12 @@ namespace UnityEngine
 			Time.deltaTime = 0.02f * Time.timeScale;
 			Time.time += Time.deltaTime;
 			clickNow = click; click = null; clickTaken = holdTaken = false;
+			// An axis moves toward the value the host holds it at by 3 a second, both ways, as Unity's keys do.
+			foreach (var axis in Axes.Keys.Union(axisValues.Keys).ToList())
+			{
+				float now = axisValues.GetValueOrDefault(axis), target = Axes.GetValueOrDefault(axis);
+				axisValues[axis] = now + Mathf.Clamp(target - now, -0.06f, 0.06f);
+			}
 			foreach (var mb in Behaviours()) if (!mb.started) { mb.started = true; Call(mb, "Start"); }
 			foreach (var mb in Behaviours()) Call(mb, "FixedUpdate");
 			Physics.Step(Time.deltaTime);
@@ -184,7 +191,7 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		public static float GetAxis(string axisName) => Host.Axes.TryGetValue(axisName, out var v) ? v : 0;
+		public static float GetAxis(string axisName) => Host.axisValues.GetValueOrDefault(axisName);
 		public static bool GetKey(string name) => Host.Keys.Contains(name);
 		public static bool GetKey(KeyCode key) => key != KeyCode.None && Host.Keys.Contains(key.ToString());
 		public static int touchCount => Host.Touches.Count;

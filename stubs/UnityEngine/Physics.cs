@@ -116,7 +116,8 @@ namespace UnityEngine
 		const float ContactSlop = 0.02f;    // a wheel touches while centre.y - radius - suspensionDistance <= this
 		const float HoldSink = 0.005f;      // a wheel's centre is held (and settles) at radius + suspensionDistance - this
 		const float Upright = 0.3f;         // a wheel works only while its up points up this much; else it is a ball
-		const float Traction = 1.5f;        // drive and brake force per wheel are capped at Traction * wheel load
+		const float Traction = 1.5f;        // drive force per wheel is capped at Traction * wheel load
+		const float BrakeGrip = 3f;         // a braked wheel holds back with up to BrakeGrip * wheel load
 		const float SideGrip = 1.0f;        // sideways grip force per wheel is capped at SideGrip * wheel load
 		const float Rolling = 0.02f;        // rolling resistance per wheel: Rolling * wheel load (stops, never reverses)
 		const int Iterations = 8;           // contact solver passes per step
@@ -310,10 +311,13 @@ namespace UnityEngine
 					bool fwdGrip = wc.forwardFriction.stiffness > 0 && wh.fw != Vector3.zero;
 					if (fwdGrip)
 					{
-						float drive = Mathf.Clamp(wc.motorTorque / r, -Traction * wh.load, Traction * wh.load);
+						// The brake takes the motor's torque first, as on a wheel; what is left of it holds the wheel.
+						float motor = Math.Abs(wc.motorTorque), brake = Math.Abs(wc.brakeTorque);
+						float drive = Mathf.Clamp(Math.Sign(wc.motorTorque) * Math.Max(0, motor - brake) / r, -Traction * wh.load, Traction * wh.load);
 						v += MaskLinear(wh.fw * (drive * dt / m));
+						wh.maxF = (Math.Min(Math.Max(0, brake - motor) / r, BrakeGrip * wh.load) + Rolling * wh.load) * dt;
 					}
-					wh.maxF = fwdGrip ? (Math.Min(Math.Abs(wc.brakeTorque) / r, Traction * wh.load) + Rolling * wh.load) * dt : 0;
+					else wh.maxF = 0;
 					wh.maxS = wc.sidewaysFriction.stiffness > 0 && wh.fw != Vector3.zero ? SideGrip * wh.load * dt : 0;
 				}
 				for (int it = 0; it < Iterations; it++)

@@ -181,12 +181,16 @@ public class RaceTests : GameTest
 		Assert.True(car.GetGkazi < 0);
 		Assert.Equal(550 + 1 * 50, car.FrontLeftWheel.brakeTorque);
 		Assert.True(Body.velocity.x < speed - 1);
+		car.transform.position += Vector3.up * 10;   // in the air, LEFT and RIGHT tilt the car
 		Run("hold ArrowLEFT 10");
 		Assert.Equal((1f, 0f, 0f), (PlayerCar_SUBARU.LEFT, PlayerCar_SUBARU.RIGHT, car.DOWN));
 		Assert.True(car.TURN < 0);
-		Run("hold ArrowRIGHT 10");
+		float tilt = Body.angularVelocity.z;
+		Assert.True(tilt > 0);   // nose up
+		Run("hold ArrowRIGHT 30");
 		Assert.Equal((0f, 1f), (PlayerCar_SUBARU.LEFT, PlayerCar_SUBARU.RIGHT));
 		Assert.True(car.TURN > 0);
+		Assert.True(Body.angularVelocity.z < tilt);   // and back down
 		Assert.True(PlayerCar_SUBARU.TimoniStribi > 0);
 		Assert.Empty(Host.Errors);
 	}

@@ -2,7 +2,7 @@
 // and answers the host's clicks and held pointer.
 namespace UnityEngine
 {
-	public class GUIStyleState { public Texture2D background; public Color textColor = Color.white; }
+	public class GUIStyleState { public Texture2D background; }
 
 	public class GUIStyle
 	{
@@ -13,7 +13,7 @@ namespace UnityEngine
 	public class GUISkin : Object
 	{
 		public Font font;
-		public GUIStyle box = new GUIStyle(), button = new GUIStyle(), label = new GUIStyle();
+		public GUIStyle box = new GUIStyle(), button = new GUIStyle();
 	}
 
 	public class GUIContent

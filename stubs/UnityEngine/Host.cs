@@ -44,7 +44,7 @@ namespace UnityEngine
 			live.Clear();
 			pendingLoad = null; click = null; clickNow = null; held = null; building = assetMode = false;
 			LoadedLevel = -1; LoadedLevelName = null;
-			Time.time = 0; Time.timeScale = 1; Time.frameCount = 0;
+			Time.time = 0; Time.timeScale = 1;
 			SetScreen(800, 480);
 			GUI.Restart();
 			WWW.client = null;
@@ -130,7 +130,6 @@ namespace UnityEngine
 		public static void Frames(int n) { for (int i = 0; i < n; i++) Frame(); }
 		public static void Frame()
 		{
-			Time.frameCount++;
 			Time.deltaTime = 0.02f * Time.timeScale;
 			Time.time += Time.deltaTime;
 			clickNow = click; click = null; clickTaken = holdTaken = false;
@@ -175,7 +174,6 @@ namespace UnityEngine
 	{
 		public static float deltaTime { get; internal set; } = 0.02f;
 		public static float time { get; internal set; }
-		public static int frameCount { get; internal set; }
 		public static float timeScale { get; set; } = 1;
 	}
 
@@ -186,7 +184,7 @@ namespace UnityEngine
 	}
 
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-	public record struct Touch(int fingerId, Vector2 position, Vector2 deltaPosition, TouchPhase phase);
+	public record struct Touch(Vector2 position, Vector2 deltaPosition, TouchPhase phase);
 	public enum KeyCode { None, C, D, X, Z }
 
 	public static class Input

@@ -12,7 +12,6 @@ namespace UnityEngine
 		public Color color = Color.white;
 		readonly System.Collections.Generic.Dictionary<string, float> floats = new System.Collections.Generic.Dictionary<string, float>();
 		public void SetFloat(string propertyName, float value) => floats[propertyName] = value;
-		public float GetFloat(string propertyName) => floats.TryGetValue(propertyName, out var v) ? v : 0;
 	}
 
 	public static class RenderSettings { public static Material skybox; }

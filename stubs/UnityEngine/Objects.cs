@@ -66,7 +66,6 @@ namespace UnityEngine
 			Host.Register(this);
 		}
 
-		public bool activeSelf => active;
 		public bool activeInHierarchy => active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 		public void SetActive(bool value)
 		{
@@ -148,7 +147,7 @@ namespace UnityEngine
 				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					bool engine = t.Assembly == typeof(Component).Assembly;
-					if (!engine && (f.IsNotSerialized || !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)) continue;
+					if (!engine && (f.IsDefined(typeof(NonSerializedAttribute)) || !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)) continue;
 					object v = f.GetValue(from);
 					if (v is Object o && map.TryGetValue(o, out var mapped)) v = mapped;
 					else if (v is Array a) v = a.Clone();
@@ -185,7 +184,7 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Class)]
 	public class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
 
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		internal readonly List<Transform> children = new List<Transform>();
 		Transform parentTransform;
@@ -215,8 +214,6 @@ namespace UnityEngine
 		public Transform root => parentTransform == null ? this : parentTransform.root;
 		public int childCount => children.Count;
 		public Transform GetChild(int index) => children[index];
-		public Transform Find(string name) => children.FirstOrDefault(c => c.name == name);
-		public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
 		public void DetachChildren() { foreach (var c in children.ToList()) c.parent = null; }
 
 		public Vector3 position
@@ -245,9 +242,7 @@ namespace UnityEngine
 			Vector3 v = Quaternion.Inverse(localRotation) * ((parentTransform == null ? p : parentTransform.InverseTransformPoint(p)) - localPosition);
 			return new Vector3(v.x / localScale.x, v.y / localScale.y, v.z / localScale.z);
 		}
-		public Vector3 TransformDirection(Vector3 d) => rotation * d;
-		public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
-		public void Translate(Vector3 translation) => position += TransformDirection(translation);
+		public void Translate(Vector3 translation) => position += rotation * translation;
 		public void LookAt(Transform target) => LookAt(target.position);
 		public void LookAt(Vector3 worldPosition) => rotation = Quaternion.LookRotation(worldPosition - position, Vector3.up);
 	}

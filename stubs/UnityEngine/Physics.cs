@@ -23,16 +23,15 @@ namespace UnityEngine
 
 	public struct WheelFrictionCurve { public float extremumSlip, extremumValue, asymptoteSlip, asymptoteValue, stiffness; }
 
-	public struct WheelHit { public Vector3 point, normal, forwardDir, sidewaysDir; public float force, forwardSlip, sidewaysSlip; public Collider collider; }
+	public struct WheelHit { public float force, sidewaysSlip; }
 
-	public struct RaycastHit { public Vector3 point, normal; public float distance; public Collider collider; }
+	public struct RaycastHit { public Vector3 point; }
 
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity, angularVelocity;            // world; angular in rad/s
 		public float mass = 1, drag = 0, angularDrag = 0.05f;
 		public Vector3 centerOfMass;                         // local to the body's transform
-		public bool useGravity = true, isKinematic;
 		public RigidbodyConstraints constraints;
 		public RigidbodyInterpolation interpolation;         // stored only: there is no rendering to smooth
 		internal Vector3 force, torque;                      // world, summed since the last step
@@ -140,7 +139,7 @@ namespace UnityEngine
 			float dist = origin.y / -d.y;
 			if (dist > maxDistance) return false;
 			var p = origin + d * dist; p.y = 0;
-			hitInfo = new RaycastHit { point = p, normal = Vector3.up, distance = dist };
+			hitInfo = new RaycastHit { point = p };
 			return true;
 		}
 
@@ -239,7 +238,7 @@ namespace UnityEngine
 			public void Step(float dt)
 			{
 				var t = rb.transform;
-				bool held = rb.isKinematic || (lockMask & RigidbodyConstraints.FreezeAll) == RigidbodyConstraints.FreezeAll;
+				bool held = (lockMask & RigidbodyConstraints.FreezeAll) == RigidbodyConstraints.FreezeAll;
 				Vector3 com = t.TransformPoint(rb.centerOfMass);
 
 				// Contacts from the pose at the start of the step; impact from the velocity before this step's forces.
@@ -265,10 +264,10 @@ namespace UnityEngine
 							if (p.y <= ContactSlop) solids.Add(new Contact { arm = p - com, touch = true });
 				}
 
-				if (held) { if (!rb.isKinematic) v = w = Vector3.zero; }
+				if (held) v = w = Vector3.zero;
 				else
 				{
-					if (rb.useGravity) v += gravity * dt;
+					v += gravity * dt;
 					v += rb.force / m * dt;
 					w += InvInertia(rb.torque) * dt;
 					v = MaskLinear(v); w = MaskAngular(w);
@@ -286,10 +285,8 @@ namespace UnityEngine
 					var wc = wh.wc;
 					wc.touching = wh.touch;
 					wc.rpm = Vector3.Dot(PointVelocity(wh.armH), wh.fw) / (2 * Mathf.PI * Math.Max(wc.radius, 1e-3f)) * 60;
-					var centre = wc.WorldCenter;
 					wc.lastHit = !wh.touch ? default : new WheelHit
 					{
-						point = new Vector3(centre.x, 0, centre.z), normal = Vector3.up, forwardDir = wh.fw, sidewaysDir = wh.side,
 						force = rb.mass * g / touching + rb.mass * wh.impact / dt, sidewaysSlip = wh.slip
 					};
 				}

@@ -83,11 +83,11 @@ public static class Program
 		}
 	}
 
-	/// <summary>The button drawn last frame whose text or image name is NAME (the last one drawn if several).</summary>
+	/// <summary>The button drawn last frame whose text (line breaks as \n, as screen prints them) or image name is NAME (the last one drawn if several).</summary>
 	static Host.Control Find(string name)
 	{
 		var c = Host.Drawn.LastOrDefault(x => (x.Kind == "Button" || x.Kind == "RepeatButton")
-			&& (string.Equals(x.Text?.Trim(), name, StringComparison.OrdinalIgnoreCase) || string.Equals(x.Image, name, StringComparison.OrdinalIgnoreCase)));
+			&& (string.Equals(x.Text?.Trim(), name.Replace("\\n", "\n"), StringComparison.OrdinalIgnoreCase) || string.Equals(x.Image, name, StringComparison.OrdinalIgnoreCase)));
 		if (c == null) Console.WriteLine($"no button \"{name}\" on screen");
 		return c;
 	}

@@ -238,6 +238,7 @@ public static class Scenes
 		Box(Obj("xoma", new Vector3(L * 3 / 4, 1.25f, 0)), new Vector3(L / 2, 2.5f, 20), true);
 		// A barrier beside the track that turns down once touched.
 		var raba = Obj("RabaTurn", new Vector3(30, 1, -12));
+		raba.transform.localRotation = Quaternion.Euler(0, 0, 90);
 		Box(raba, new Vector3(1, 2, 4), true);
 		var rt = raba.AddComponent<RabaTurn>();
 		rt.StartZ = 90; rt.EndZ = 0;

@@ -26,12 +26,7 @@ public abstract class GameTest : IDisposable
 
 	protected GameTest()
 	{
-		launch ??= typeof(JSelectMenu).Assembly.GetTypes()
-			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-			.Where(f => !f.IsLiteral && !f.IsInitOnly && !f.FieldType.IsGenericTypeDefinition)
-			.ToDictionary(f => f, f => f.GetValue(null));
-		foreach (var (field, value) in launch)
-			field.SetValue(null, value is UnityScript.Lang.Array ? new UnityScript.Lang.Array() : value is Array a ? a.Clone() : value);
+		LaunchStatics();
 		Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Saves);
 		Host.Reset();
 		Host.Output = Log.Add;
@@ -40,6 +35,17 @@ public abstract class GameTest : IDisposable
 		closed.Start();
 		HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port);
 		closed.Stop();
+	}
+
+	/// <summary>Puts the game's statics back as a new run of the game finds them.</summary>
+	protected static void LaunchStatics()
+	{
+		launch ??= typeof(JSelectMenu).Assembly.GetTypes()
+			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			.Where(f => !f.IsLiteral && !f.IsInitOnly && !f.FieldType.IsGenericTypeDefinition)
+			.ToDictionary(f => f, f => f.GetValue(null));
+		foreach (var (field, value) in launch)
+			field.SetValue(null, value is UnityScript.Lang.Array ? new UnityScript.Lang.Array() : value is Array a ? a.Clone() : value);
 	}
 
 	public virtual void Dispose()

@@ -84,6 +84,24 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
+	public void Job10_ATrackStartedDirectlyRacesAsTrack13OnTheSavedGame()
+	{
+		Start(0);   // a garage run saves the game
+		var saved = SaveFile("data01.txt");
+		LaunchStatics();   // a new run starts the track with no track chosen
+		Load();
+		Countdown();
+		Lap();
+		Assert.Equal(13, JSelectMenu.PistaSelect);
+		Assert.True(Shown("YOU WON !"));
+		var data = SaveFile("data01.txt");
+		Assert.Equal(saved.Skip(2), data.Skip(2));   // the car, its prices and upgrades
+		Assert.Equal(int.Parse(saved[1]) + 2700, int.Parse(data[1]));   // the prize, once
+		Assert.Equal(120, SaveFile("recors01.txt").Length);
+		Assert.Empty(Host.Errors);
+	}
+
+	[Fact]
 	public void Job11_PauseSlowsTimeToOnePercentPlayResumesRestartAndLeaveLoadTheirScenes()
 	{
 		Track();
@@ -192,6 +210,10 @@ public class RaceTests : GameTest
 		Assert.True(car.TURN > 0);
 		Assert.True(Body.angularVelocity.z < tilt);   // and back down
 		Assert.True(PlayerCar_SUBARU.TimoniStribi > 0);
+		Run("hold ArrowDOWN 10");
+		Host.Frames(30);   // every arrow let go: the car lets go of its pedals and steering
+		Assert.Equal((0f, 0f, 0f, 0f), (PlayerCar_SUBARU.LEFT, PlayerCar_SUBARU.RIGHT, car.UP, car.DOWN));
+		Assert.InRange(car.GetGkazi, 0f, 0.02f);
 		Assert.Empty(Host.Errors);
 	}
 
@@ -268,7 +290,7 @@ public class RaceTests : GameTest
 		Assert.Equal(-3, fast.worldVelocity.z);
 
 		var raba = GameObject.Find("RabaTurn").GetComponent<RabaTurn>();
-		Assert.Equal(Quaternion.identity, raba.transform.localRotation);
+		Assert.Equal(90, raba.transform.localEulerAngles.z, 3);
 		car.transform.position = raba.transform.position;
 		Host.Frames(2);
 		Assert.InRange(raba.transform.localEulerAngles.z, 87.5f, 89.5f);

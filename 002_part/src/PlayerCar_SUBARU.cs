@@ -1184,10 +1184,14 @@ public class PlayerCar_SUBARU : MonoBehaviour
 	/// </summary>
 	public virtual void Start () 
 	{
-	 // Track 0 means no track was chosen, so track 13 is used.
+	 // Track 0 means no track was chosen, so track 13 is used, on the saved game: the records
+	 // and data files are made if missing and the data is read.
 	 if (JSelectMenu.PistaSelect==0)
 		{JSelectMenu.PistaSelect=13;
 		Debug.Log("JSelectMenu.PistaSelect "+JSelectMenu.PistaSelect);
+		FILES.CreateFile();
+		FILES_DATA.CreateFile();
+		FILES_DATA.ReadFile();
 		}
 		timeleft = updateInterval;
 		// The finish object is found by its exact name. If it is renamed, the next line throws.
@@ -2688,7 +2692,6 @@ if (Go321Int>0)
 			DOWN=ArrowDOWN.PressDOWN;
 		}
 		else
-		if (Input.GetAxis("Vertical")!=0 || Input.GetAxis("Horizontal")!=0 || Input.GetKey(KeyCode.None))
 		{
 			if (Input.GetKey("left") || Input.GetKey(KeyCode.Z))
 				LEFT=1;

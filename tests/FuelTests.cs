@@ -98,7 +98,7 @@ public class FuelTests : LocalTest
 		Assert.Equal("10", SaveFile("fuel01.txt")[0]);
 		Assert.True(Shown("saving ..."));
 		Assert.False(Shown(Money));
-		Run("frames 600");
+		LayoutFrames(600);   // a Layout event each frame does not shorten the cooldown
 		Assert.False(Shown(Money));
 		Run("frames 30");
 		Assert.False(Shown(Fuel));

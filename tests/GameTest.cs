@@ -63,6 +63,26 @@ public abstract class GameTest : IDisposable
 		Host.Frame();
 	}
 
+	/// <summary>
+	/// Plays frames with every OnGUI run once more a frame for a Layout event, as Unity runs it for
+	/// Layout and Repaint (the host runs it for the Repaint alone).
+	/// </summary>
+	protected static void LayoutFrames(int n)
+	{
+		for (int i = 0; i < n; i++)
+		{
+			Host.Frame();
+			Event.current = new Event { type = EventType.Layout };
+			try
+			{
+				foreach (var mb in Host.LiveObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<MonoBehaviour>()).Where(b => b.enabled).ToList())
+					mb.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+						.FirstOrDefault(m => m.Name == "OnGUI" && m.GetParameters().Length == 0)?.Invoke(mb, null);
+			}
+			finally { Event.current = new Event(); }
+		}
+	}
+
 	/// <summary>Plays one command of the example host (frames, click, tap, hold, key, drag).</summary>
 	protected static void Run(string command) => Program.Run(command);
 

@@ -139,6 +139,14 @@ public class MenuTests : LocalTest
 		Run("frames 60");
 		Assert.Equal("03t1_02", Host.LoadedLevelName);
 		Assert.Equal("9", SaveFile("fuel01.txt")[0]);
+
+		// Slow frames (0.216 s) take the loading bar from 35.56 past 44 in one step: fuel is still spent.
+		Start(1);
+		Click("ButtonRaceTexture");
+		Time.timeScale = 10.8f;
+		Run("frames 10");
+		Assert.Equal("03t1_02", Host.LoadedLevelName);
+		Assert.Equal("8", SaveFile("fuel01.txt")[0]);
 		Assert.Empty(Host.Errors);
 	}
 
@@ -249,7 +257,7 @@ public class MenuTests : LocalTest
 		Start("setup");
 		Click("Reset game");
 		Click("WARNING\nreset game ?");
-		Run("frames 300");
+		LayoutFrames(300);   // a Layout event each frame does not speed up the countdown
 		Assert.True(Shown("3"));
 		Click("Cancel ...");
 		Assert.True(Shown("Reset game"));

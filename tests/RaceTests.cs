@@ -51,8 +51,10 @@ public class RaceTests : GameTest
 		Host.Axes["Vertical"] = 1;
 		var steps = new List<int>();
 		var points = new List<int>();
+		int go = 0;
 		for (int i = 0; i < 1250; i++)
 		{
+			if (go == 0 && PlayerCar_SUBARU.Go321Int == 0) go = i;
 			if (PlayerCar_SUBARU.Go321Int > 0)
 			{
 				// Held on the line, the clock not running, full throttle or not.
@@ -61,9 +63,10 @@ public class RaceTests : GameTest
 			}
 			if (steps.LastOrDefault(9) != PlayerCar_SUBARU.Go321Int) steps.Add(PlayerCar_SUBARU.Go321Int);
 			if (points.LastOrDefault() != PlayerCar_SUBARU.WhatPoint) points.Add(PlayerCar_SUBARU.WhatPoint);
-			Host.Frame();
+			LayoutFrames(1);
 		}
 		Assert.Equal(new[] { 3, 2, 1, 0, -1, -2 }, steps);
+		Assert.InRange(go * 0.02f, 4.3f, 4.5f);   // three steps of 1.47 s, a Layout event each frame or not
 		Assert.Equal(new[] { 1, 2, 3, 4 }, points);
 
 		string lap = car.LapTimeText.text;
@@ -177,10 +180,10 @@ public class RaceTests : GameTest
 		Host.Frame();
 		Assert.Equal(lastPoint, car.transform.position);
 		Assert.Equal(RigidbodyConstraints.FreezeAll, Body.constraints);
-		Host.Frames(10);
+		LayoutFrames(10);   // a Layout event each frame does not shorten the freeze
 		Assert.Equal(lastPoint, car.transform.position);
 		Assert.Equal(RigidbodyConstraints.FreezeAll, Body.constraints);
-		Host.Frames(10);   // FreezeMetritis falls 1.4 a second and frees it under 0.5
+		LayoutFrames(10);   // FreezeMetritis falls 1.4 a second and frees it under 0.5
 		Assert.Equal(RigidbodyConstraints.None, Body.constraints);
 		Assert.Empty(Host.Errors);
 	}
@@ -225,7 +228,13 @@ public class RaceTests : GameTest
 	{
 		Track();
 		Countdown();
-		Run("key up 200");
+		Host.Keys.Add("up");
+		Host.Axes["Vertical"] = 1;
+		LayoutFrames(200);
+		Host.Keys.Remove("up");
+		Host.Axes["Vertical"] = 0;
+		// The follow distance grows 0.6 a second at most, a Layout event each frame or not.
+		Assert.InRange(PlayerCar_SUBARU.VelocityCameras, 0.5f, 0.6f * 4);
 		Transform T(string name) => GameObject.Find(name).transform;
 		Transform look = T("LookCamera"), follow = T("FollowCamera"), point = T("CamerasPoint");
 		Quaternion lookBefore = look.rotation;

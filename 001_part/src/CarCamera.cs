@@ -43,7 +43,7 @@ public class CarCamera : MonoBehaviour {
 		Vector3 pos = r;
 		pos.y = 50f;
 		pos.z += 15f;
-		Vector3 dir = pos;
+		Vector3 dir = pos - r;
 		// The ray reaches only h units, 6.5 to 7.5 by speed; a hit moves the camera to that point.
 		if (Physics.Raycast(r, dir, out hit, h, raycastLayers)) {
 				pos = hit.point;

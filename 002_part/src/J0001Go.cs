@@ -488,8 +488,9 @@ public class J0001Go : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		// go rises by 40 per second, so it goes from 1 to just past 40 in about a second.
-		if (go > 0 && go <= 40) go += UnityEngine.Time.deltaTime * 40;
+		// go rises by 40 per second, so it goes from 1 to just past 40 in about a second. It stops
+		// at 41 at most, so a slow frame cannot carry it past the step below.
+		if (go > 0 && go <= 40) go = UnityEngine.Mathf.Min(go + UnityEngine.Time.deltaTime * 40, 41);
 		// The step from 40 to 44 runs once, because go then jumps to 45. That value makes OnGUI
 		// load the track. The fuel file is read again first, so the value written back is based on
 		// the latest save.

@@ -260,9 +260,9 @@ public class JSelectMoreFuel : MonoBehaviour
 		// sets it to 10.
 		if (!(Metritis < 0f))
 		{
-			// At 0.8 per second a cooldown of 10 lasts about 12.5 seconds; the shown number rounds
-			// up, so it reads 10 down to 1.
-			Metritis -= Time.deltaTime * 0.8f;
+			// At 0.8 per second, stepped on the Repaint event alone (once a frame), a cooldown of 10
+			// lasts about 12.5 seconds; the shown number rounds up, so it reads 10 down to 1.
+			if (Event.current.type == EventType.Repaint) Metritis -= Time.deltaTime * 0.8f;
 			MetritisInt = (float)Mathf.CeilToInt(Metritis);
 			GUI.Label(new Rect((float)Screen.width * 0.2f * 1.5f, (float)Screen.height * 0.125f * 1.5f, (float)Screen.width * 0.2f * 2f, (float)Screen.height * 0.125f * 2f), RuntimeServices.op_Addition(string.Empty, MetritisInt));
 			if (GUI.Button(new Rect((float)Screen.width * 0.2f * 1.5f, (float)Screen.height * 0.125f * 4f, (float)Screen.width * 0.2f * 2f, (float)Screen.height * 0.125f * 2f), "saving ..."))
@@ -372,6 +372,7 @@ public class JSelectMoreFuel : MonoBehaviour
 				PoseForesElenksaToWiFi = 0f;
 			}
 		}
+		www.Dispose();
 	}
 
 	public new virtual void Update()

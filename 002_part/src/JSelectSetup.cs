@@ -120,8 +120,9 @@ public class JSelectSetup : MonoBehaviour
 		}
 		if (ResetFiles == 2)
 		{
-			// At 1.2 per second the countdown from 10 takes about 8.3 seconds.
-			Counter -= Time.deltaTime * 1.2f;
+			// At 1.2 per second the countdown from 10 takes about 8.3 seconds. It steps on the
+			// Repaint event alone, once a frame, however many events OnGUI runs for.
+			if (Event.current.type == EventType.Repaint) Counter -= Time.deltaTime * 1.2f;
 			CounterInt = (float)Mathf.CeilToInt(Counter);
 			if (!(0f < Counter))
 			{

@@ -212,10 +212,12 @@ if(JSelectMenu.WhatCountrySelect == 1)
 // Screen.width/4 is integer division, so a width of 1001 still yields 250.
 if(GUI.Button(new Rect(Screen.width/4 + (Screen.width/4*-1), Screen.height/4 + (Screen.height/4*-0.50f), Screen.width/4, Screen.height/4), Stage01Texture))
 {
+if(JSelectCountry.GuiHowFastMoveLR < -2.5f || JSelectCountry.GuiHowFastMoveLR > 2.5f){}
+else{
 GetComponent<AudioSource>().Play ();
 JSelectMenu.PistaSelect = 1;
 Application.LoadLevel (1);
-}
+}}
 
 // A stage slot is drawn only when PosesPistesExo is at least the stage number. Otherwise the slot
 // is left empty, not shown as locked. Within that range, the stage is playable when its flag is

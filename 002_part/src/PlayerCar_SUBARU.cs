@@ -463,7 +463,9 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		GUI.Label(new Rect (Screen.width* 0.2f* 2,Screen.height* 0.125f* 7, Screen.width* 0.2f, (Screen.height* 0.125f)),HitDownTexture);
 		
 		GUI.color = Color.white;
-		Go321Function();
+		// The countdown steps once a frame, on the Repaint event, however many events OnGUI runs for.
+		if (Event.current.type == EventType.Repaint)
+			Go321Function();
 		
 		// This is race progress along world X, from the start position to the finish object. It is
 		// drawn below as a bar clamped to between 0.2% and 100%.
@@ -508,8 +510,8 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		{
 			GUI.skin = GuiSkin4;
 		}
-		// This undoes the freeze set by the respawn trigger. Because it runs in OnGUI, the
-		// countdown steps with GUI events rather than with physics.
+		// This undoes the freeze set by the respawn trigger. It runs in OnGUI, so the countdown
+		// steps on the Repaint event alone, once a frame, rather than with physics.
 		if (FreezeMetritis>0)
 		{
 			if(FreezeMetritis<0.5f)
@@ -517,7 +519,7 @@ public class PlayerCar_SUBARU : MonoBehaviour
 				rigidbody.constraints = RigidbodyConstraints.None;
 			}
 		}
-		if (FreezeMetritis>0)
+		if (FreezeMetritis>0 && Event.current.type == EventType.Repaint)
 		{
 			FreezeMetritis -= (Time.deltaTime*1.4f);
 		}
@@ -535,11 +537,11 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		GUI.color=Color.white;
 
 		// The follow distance grows slowly (0.6/s) while speed is more than 2 over it, and shrinks
-		// twice as fast when speed drops below it.
-		if (rigidbody.velocity.magnitude>VelocityCameras+2)
+		// twice as fast when speed drops below it, stepped once a frame on the Repaint event.
+		if (rigidbody.velocity.magnitude>VelocityCameras+2 && Event.current.type == EventType.Repaint)
 			VelocityCameras+=(Time.deltaTime*0.6f);
 			
-		if (rigidbody.velocity.magnitude<VelocityCameras)
+		if (rigidbody.velocity.magnitude<VelocityCameras && Event.current.type == EventType.Repaint)
 			VelocityCameras-=(Time.deltaTime*1.2f);
 			
 

@@ -67,14 +67,14 @@ public class PosesHoursForGetFuels : MonoBehaviour
 	}
 
 	/// <summary>
-	/// LaunchDate is saved as local-time text; when it is missing, it is set to now so no fuel is
-	/// granted.
+	/// LaunchDate is saved as local-time text; when it is missing or cannot be read, it is set to
+	/// now so no fuel is granted.
 	/// </summary>
 	public virtual void CheckHours()
 	{
 		string lastPauseDay;
 		lastPauseDay = PlayerPrefs.GetString("LaunchDate");
-		if(lastPauseDay == String.Empty)
+		if(!System.DateTime.TryParse(lastPauseDay, out _))
 		{
 			lastPauseDay = System.DateTime.Now.ToString();
 			PlayerPrefs.SetString("LaunchDate", lastPauseDay);

@@ -248,6 +248,7 @@ public class StartMenuCar : MonoBehaviour
 				FrontLeftWheel.motorTorque	= JSelectMenu.AllmotorTorque;
 			}
 			else {
+				rigidbody.constraints = RigidbodyConstraints.None;
 				RealLeftWheel.motorTorque	= 0;
 				FrontLeftWheel.motorTorque	= 0;
 			}

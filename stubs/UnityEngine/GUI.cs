@@ -25,6 +25,16 @@ namespace UnityEngine
 		public GUIContent(string text, Texture image) { this.text = text; this.image = image; }
 	}
 
+	public enum EventType { Repaint = 7, Layout = 8 }
+
+	// The event that OnGUI is called for. The host calls each OnGUI once a frame, for a Repaint that
+	// also draws and takes the frame's click; Unity calls it for Layout and input events as well.
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
 	public static class GUI
 	{
 		static GUISkin current, standard = new GUISkin { name = "default" };

@@ -238,7 +238,7 @@ namespace UnityEngine
 	}
 
 	// A real HTTP GET of its address (HttpClient honours the http_proxy setting); no network ends with 0 bytes.
-	public class WWW
+	public class WWW : IDisposable
 	{
 		internal static HttpClient client;
 		readonly Task<byte[]> download;
@@ -254,5 +254,6 @@ namespace UnityEngine
 		}
 		public bool isDone => download.IsCompleted;
 		public int bytesDownloaded => isDone ? download.Result.Length : 0;
+		public void Dispose() { }   // nothing native to release here
 	}
 }

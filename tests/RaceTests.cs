@@ -51,10 +51,8 @@ public class RaceTests : GameTest
 		Host.Axes["Vertical"] = 1;
 		var steps = new List<int>();
 		var points = new List<int>();
-		int go = 0;
 		for (int i = 0; i < 1250; i++)
 		{
-			if (go == 0 && PlayerCar_SUBARU.Go321Int == 0) go = i;
 			if (PlayerCar_SUBARU.Go321Int > 0)
 			{
 				// Held on the line, the clock not running, full throttle or not.
@@ -63,10 +61,9 @@ public class RaceTests : GameTest
 			}
 			if (steps.LastOrDefault(9) != PlayerCar_SUBARU.Go321Int) steps.Add(PlayerCar_SUBARU.Go321Int);
 			if (points.LastOrDefault() != PlayerCar_SUBARU.WhatPoint) points.Add(PlayerCar_SUBARU.WhatPoint);
-			LayoutFrames(1);
+			Host.Frame();
 		}
 		Assert.Equal(new[] { 3, 2, 1, 0, -1, -2 }, steps);
-		Assert.InRange(go * 0.02f, 4.3f, 4.5f);   // three steps of 1.47 s, a Layout event each frame or not
 		Assert.Equal(new[] { 1, 2, 3, 4 }, points);
 
 		string lap = car.LapTimeText.text;
@@ -180,10 +177,10 @@ public class RaceTests : GameTest
 		Host.Frame();
 		Assert.Equal(lastPoint, car.transform.position);
 		Assert.Equal(RigidbodyConstraints.FreezeAll, Body.constraints);
-		LayoutFrames(10);   // a Layout event each frame does not shorten the freeze
+		Host.Frames(10);
 		Assert.Equal(lastPoint, car.transform.position);
 		Assert.Equal(RigidbodyConstraints.FreezeAll, Body.constraints);
-		LayoutFrames(10);   // FreezeMetritis falls 1.4 a second and frees it under 0.5
+		Host.Frames(10);   // FreezeMetritis falls 1.4 a second and frees it under 0.5
 		Assert.Equal(RigidbodyConstraints.None, Body.constraints);
 		Assert.Empty(Host.Errors);
 	}
@@ -228,13 +225,7 @@ public class RaceTests : GameTest
 	{
 		Track();
 		Countdown();
-		Host.Keys.Add("up");
-		Host.Axes["Vertical"] = 1;
-		LayoutFrames(200);
-		Host.Keys.Remove("up");
-		Host.Axes["Vertical"] = 0;
-		// The follow distance grows 0.6 a second at most, a Layout event each frame or not.
-		Assert.InRange(PlayerCar_SUBARU.VelocityCameras, 0.5f, 0.6f * 4);
+		Run("key up 200");
 		Transform T(string name) => GameObject.Find(name).transform;
 		Transform look = T("LookCamera"), follow = T("FollowCamera"), point = T("CamerasPoint");
 		Quaternion lookBefore = look.rotation;

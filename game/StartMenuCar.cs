@@ -36,53 +36,41 @@ public class StartMenuCar : MonoBehaviour
 			RealRightWheel.suspensionDistance = 0.48f + 0f;
 
 			
-			float csp;
-			csp = 8f;
-
-			float spring1 = csp;
 			// suspensionSpring is a struct, so it must be copied, changed and assigned back or the
 			// change is lost.
-			JointSpring Saodam1 = FrontLeftWheel.suspensionSpring;
-			Saodam1.spring = spring1;
-			FrontLeftWheel.suspensionSpring	= Saodam1;
+			JointSpring frontLeftSpring = FrontLeftWheel.suspensionSpring;
+			frontLeftSpring.spring = 8f;
+			FrontLeftWheel.suspensionSpring	= frontLeftSpring;
 			
-			float spring2 = csp;
-			JointSpring Saodam2 = FrontRightWheel.suspensionSpring;
-			Saodam2.spring = spring2;
-			FrontRightWheel.suspensionSpring	= Saodam2;
+			JointSpring frontRightSpring = FrontRightWheel.suspensionSpring;
+			frontRightSpring.spring = 8f;
+			FrontRightWheel.suspensionSpring	= frontRightSpring;
 			
-			float spring3 = csp;
-			JointSpring Saodam3 = RealLeftWheel.suspensionSpring;
-			Saodam3.spring = spring3;
-			RealLeftWheel.suspensionSpring	= Saodam3;
+			JointSpring rearLeftSpring = RealLeftWheel.suspensionSpring;
+			rearLeftSpring.spring = 8f;
+			RealLeftWheel.suspensionSpring	= rearLeftSpring;
 			
-			float spring4 = csp;
-			JointSpring Saodam4 = RealRightWheel.suspensionSpring;
-			Saodam4.spring = spring4;
-			RealRightWheel.suspensionSpring	= Saodam4;
+			JointSpring rearRightSpring = RealRightWheel.suspensionSpring;
+			rearRightSpring.spring = 8f;
+			RealRightWheel.suspensionSpring	= rearRightSpring;
 			
-			float supp = 0.1f;
-			float damper1 = supp;
 			// Read again after the spring write so the new spring value is kept when the damper is
 			// set.
-			JointSpring Damperimo1 = FrontLeftWheel.suspensionSpring;
-			Damperimo1.damper = damper1;
-			FrontLeftWheel.suspensionSpring	= Damperimo1;
+			frontLeftSpring = FrontLeftWheel.suspensionSpring;
+			frontLeftSpring.damper = 0.1f;
+			FrontLeftWheel.suspensionSpring	= frontLeftSpring;
 			
-			float damper2 = supp;
-			JointSpring Damperimo2 = FrontRightWheel.suspensionSpring;
-			Damperimo2.damper = damper2;
-			FrontRightWheel.suspensionSpring	= Damperimo2;
+			frontRightSpring = FrontRightWheel.suspensionSpring;
+			frontRightSpring.damper = 0.1f;
+			FrontRightWheel.suspensionSpring	= frontRightSpring;
 			
-			float damper3 = supp;
-			JointSpring Damperimo3 = RealLeftWheel.suspensionSpring;
-			Damperimo3.damper = damper3;
-			RealLeftWheel.suspensionSpring	= Damperimo3;
+			rearLeftSpring = RealLeftWheel.suspensionSpring;
+			rearLeftSpring.damper = 0.1f;
+			RealLeftWheel.suspensionSpring	= rearLeftSpring;
 			
-			float damper4 = supp;
-			JointSpring Damperimo4 = RealRightWheel.suspensionSpring;
-			Damperimo4.damper = damper4;
-			RealRightWheel.suspensionSpring	= Damperimo4;
+			rearRightSpring = RealRightWheel.suspensionSpring;
+			rearRightSpring.damper = 0.1f;
+			RealRightWheel.suspensionSpring	= rearRightSpring;
 		}
 		  else if(JSelectMenu.PioJeepExo == 4 || JSelectMenu.PioJeepExo == 5 ){
 			FrontLeftWheel.radius = 0.88f;
@@ -96,39 +84,31 @@ public class StartMenuCar : MonoBehaviour
 			RealRightWheel.suspensionDistance = 0.6f + 0f;
 			
 			
-			var Kolivlagamospring1 = 7f;
-			JointSpring Kolivlagamospring10 = FrontLeftWheel.suspensionSpring;
-			Kolivlagamospring10.spring = Kolivlagamospring1;
-			FrontLeftWheel.suspensionSpring	= Kolivlagamospring10;
-			var Kolivlagamospring2 = 7f;
-			JointSpring Kolivlagamospring20 = FrontRightWheel.suspensionSpring;
-			Kolivlagamospring20.spring = Kolivlagamospring2;
-			FrontRightWheel.suspensionSpring	= Kolivlagamospring20;
-			var Kolivlagamospring3 = 7f;
-			JointSpring Kolivlagamospring30 = RealLeftWheel.suspensionSpring;
-			Kolivlagamospring30.spring = Kolivlagamospring3;
-			RealLeftWheel.suspensionSpring	= Kolivlagamospring30;
-			var Kolivlagamospring4 = 7f;
-			JointSpring Kolivlagamospring40 = RealRightWheel.suspensionSpring;
-			Kolivlagamospring40.spring = Kolivlagamospring4;
-			RealRightWheel.suspensionSpring	= Kolivlagamospring40;
+			JointSpring frontLeftSpring = FrontLeftWheel.suspensionSpring;
+			frontLeftSpring.spring = 7f;
+			FrontLeftWheel.suspensionSpring	= frontLeftSpring;
+			JointSpring frontRightSpring = FrontRightWheel.suspensionSpring;
+			frontRightSpring.spring = 7f;
+			FrontRightWheel.suspensionSpring	= frontRightSpring;
+			JointSpring rearLeftSpring = RealLeftWheel.suspensionSpring;
+			rearLeftSpring.spring = 7f;
+			RealLeftWheel.suspensionSpring	= rearLeftSpring;
+			JointSpring rearRightSpring = RealRightWheel.suspensionSpring;
+			rearRightSpring.spring = 7f;
+			RealRightWheel.suspensionSpring	= rearRightSpring;
 			
-			var Dampos1 = 0.2F;
-			JointSpring SanDampos10 = FrontLeftWheel.suspensionSpring;
-			SanDampos10.damper = Dampos1;
-			FrontLeftWheel.suspensionSpring	= SanDampos10;
-			var Dampos2 = 0.2F;
-			JointSpring SanDampos20 = FrontRightWheel.suspensionSpring;
-			SanDampos20.damper = Dampos2;
-			FrontRightWheel.suspensionSpring	= SanDampos20;
-			var Dampos3 = 0.2F;
-			JointSpring SanDampos30 = RealLeftWheel.suspensionSpring;
-			SanDampos30.damper = Dampos3;
-			RealLeftWheel.suspensionSpring	= SanDampos30;
-			var Dampos4 = 0.2F;
-			JointSpring SanDampos40 = RealRightWheel.suspensionSpring;
-			SanDampos40.damper = Dampos4;
-			RealRightWheel.suspensionSpring	= SanDampos40;
+			frontLeftSpring = FrontLeftWheel.suspensionSpring;
+			frontLeftSpring.damper = 0.2F;
+			FrontLeftWheel.suspensionSpring	= frontLeftSpring;
+			frontRightSpring = FrontRightWheel.suspensionSpring;
+			frontRightSpring.damper = 0.2F;
+			FrontRightWheel.suspensionSpring	= frontRightSpring;
+			rearLeftSpring = RealLeftWheel.suspensionSpring;
+			rearLeftSpring.damper = 0.2F;
+			RealLeftWheel.suspensionSpring	= rearLeftSpring;
+			rearRightSpring = RealRightWheel.suspensionSpring;
+			rearRightSpring.damper = 0.2F;
+			RealRightWheel.suspensionSpring	= rearRightSpring;
 		}
 
 
@@ -139,24 +119,18 @@ public class StartMenuCar : MonoBehaviour
 		
 		
 		// Target position 0 sets rest at the top of suspension travel for every model.
-		var TatS =  0;
-
-		var Tatspring1 = TatS;
-		JointSpring Tatspring10 = FrontLeftWheel.suspensionSpring;
-		Tatspring10.targetPosition = Tatspring1;
-		FrontLeftWheel.suspensionSpring	= Tatspring10;
-		var Tatspring2 = TatS;
-		JointSpring Tatspring20 = FrontRightWheel.suspensionSpring;
-		Tatspring20.targetPosition = Tatspring2;
-		FrontRightWheel.suspensionSpring	= Tatspring20;
-		var Tatspring3 = TatS;
-		JointSpring Tatspring30 = RealLeftWheel.suspensionSpring;
-		Tatspring30.targetPosition = Tatspring3;
-		RealLeftWheel.suspensionSpring	= Tatspring30;
-		var Tatspring4 = TatS;
-		JointSpring Tatspring40 = RealRightWheel.suspensionSpring;
-		Tatspring40.targetPosition = Tatspring4;
-		RealRightWheel.suspensionSpring	= Tatspring40;
+		JointSpring frontLeftTarget = FrontLeftWheel.suspensionSpring;
+		frontLeftTarget.targetPosition = 0;
+		FrontLeftWheel.suspensionSpring	= frontLeftTarget;
+		JointSpring frontRightTarget = FrontRightWheel.suspensionSpring;
+		frontRightTarget.targetPosition = 0;
+		FrontRightWheel.suspensionSpring	= frontRightTarget;
+		JointSpring rearLeftTarget = RealLeftWheel.suspensionSpring;
+		rearLeftTarget.targetPosition = 0;
+		RealLeftWheel.suspensionSpring	= rearLeftTarget;
+		JointSpring rearRightTarget = RealRightWheel.suspensionSpring;
+		rearRightTarget.targetPosition = 0;
+		RealRightWheel.suspensionSpring	= rearRightTarget;
 
 
 
@@ -164,53 +138,42 @@ public class StartMenuCar : MonoBehaviour
 		rigidbody.interpolation = RigidbodyInterpolation.Interpolate;
 
 	// Strong forward grip with no sideways grip lets the car slide freely sideways.
-	var PKL = 50;
-	var K00 = 0;
-
 	if (FrontLeftWheel != null) { 
-		var TorDSima = PKL;
-		WheelFrictionCurve uka = FrontLeftWheel.forwardFriction;
-		uka.stiffness = TorDSima;
-		FrontLeftWheel.forwardFriction = uka;
+		WheelFrictionCurve forward = FrontLeftWheel.forwardFriction;
+		forward.stiffness = 50;
+		FrontLeftWheel.forwardFriction = forward;
 	
-		var TorDSimaOi = K00;
-		WheelFrictionCurve Lis = FrontLeftWheel.sidewaysFriction;  
-		Lis.stiffness = TorDSimaOi;
-		FrontLeftWheel.sidewaysFriction = Lis;
+		WheelFrictionCurve sideways = FrontLeftWheel.sidewaysFriction;  
+		sideways.stiffness = 0;
+		FrontLeftWheel.sidewaysFriction = sideways;
 
 		}
 	if (FrontRightWheel != null) { 
-		var TorDSimar = PKL;
-		WheelFrictionCurve uka2 = FrontRightWheel.forwardFriction;
-		uka2.stiffness = TorDSimar;
-		FrontRightWheel.forwardFriction = uka2;
+		WheelFrictionCurve forward = FrontRightWheel.forwardFriction;
+		forward.stiffness = 50;
+		FrontRightWheel.forwardFriction = forward;
 		
-		var TorDSimaOir = K00;
-		WheelFrictionCurve Lis2 = FrontRightWheel.sidewaysFriction;  
-		Lis2.stiffness = TorDSimaOir;
-		FrontRightWheel.sidewaysFriction = Lis2;
+		WheelFrictionCurve sideways = FrontRightWheel.sidewaysFriction;  
+		sideways.stiffness = 0;
+		FrontRightWheel.sidewaysFriction = sideways;
 		}
 	if (RealLeftWheel != null) { 
-		var TorDSimas = PKL;
-		WheelFrictionCurve uka3 = RealLeftWheel.forwardFriction;
-		uka3.stiffness = TorDSimas;
-		RealLeftWheel.forwardFriction = uka3;
+		WheelFrictionCurve forward = RealLeftWheel.forwardFriction;
+		forward.stiffness = 50;
+		RealLeftWheel.forwardFriction = forward;
 		
-		var TorDSimaOis = K00;
-		WheelFrictionCurve Lis3 = RealLeftWheel.sidewaysFriction;  
-		Lis3.stiffness = TorDSimaOis;
-		RealLeftWheel.sidewaysFriction = Lis3;
+		WheelFrictionCurve sideways = RealLeftWheel.sidewaysFriction;  
+		sideways.stiffness = 0;
+		RealLeftWheel.sidewaysFriction = sideways;
 		}
 	if (RealRightWheel != null) { 
-		var TorDSimass = PKL;
-		WheelFrictionCurve uka4 = RealRightWheel.forwardFriction;
-		uka4.stiffness = TorDSimass;
-		RealRightWheel.forwardFriction = uka4;
+		WheelFrictionCurve forward = RealRightWheel.forwardFriction;
+		forward.stiffness = 50;
+		RealRightWheel.forwardFriction = forward;
 		
-		var TorDSimaOiss = K00;
-		WheelFrictionCurve Lis4 = RealRightWheel.sidewaysFriction;  
-		Lis4.stiffness = TorDSimaOiss;
-		RealRightWheel.sidewaysFriction = Lis4;
+		WheelFrictionCurve sideways = RealRightWheel.sidewaysFriction;  
+		sideways.stiffness = 0;
+		RealRightWheel.sidewaysFriction = sideways;
 		}
 	}
 
@@ -253,16 +216,13 @@ public class StartMenuCar : MonoBehaviour
 				FrontLeftWheel.motorTorque	= 0;
 			}
 
-			var pap = new WheelHit();
+			WheelHit rearHit;
 			
-			if ( RealLeftWheel.GetGroundHit(out pap))
+			if ( RealLeftWheel.GetGroundHit(out rearHit))
 			{
-					double asd;
-					asd = 0;
-					asd = pap.force;	
 						// A ground force above 100 counts as a hard hit; the flag is only set,
 						// never cleared here.
-						if(!(asd <= 100)){
+						if(!(rearHit.force <= 100)){
 					
 						JSelectMenu.PoioCarsHit =  1;
 

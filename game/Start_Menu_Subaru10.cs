@@ -44,16 +44,12 @@ public class Start_Menu_Subaru10 : MonoBehaviour
 			}
 
 
-			var pap2 = new WheelHit();
+			WheelHit rearHit;
 			
-			if ( RealLeftWheel.GetGroundHit(out pap2))
+			if ( RealLeftWheel.GetGroundHit(out rearHit))
 			{
-				double asd2;
-				asd2 = 0;
-				asd2 = pap2.force;
-
 				// The threshold is 6000 here, far above the 100 used by StartMenuCar.
-				if(!(asd2 <= 6000)){
+				if(!(rearHit.force <= 6000)){
 
 					JSelectMenu.PoioCarsHit =  10;
 
@@ -61,15 +57,11 @@ public class Start_Menu_Subaru10 : MonoBehaviour
 				
 			}
 
-			var pap4 = new WheelHit();
+			WheelHit frontHit;
 			
-			if ( FrontLeftWheel.GetGroundHit(out pap4))
+			if ( FrontLeftWheel.GetGroundHit(out frontHit))
 			{
-					double asd4;
-					asd4 = 0;
-					asd4 = pap4.force;
-
-					if(!(asd4 <= 6000)){
+					if(!(frontHit.force <= 6000)){
 						
 						JSelectMenu.PoioCarsHit =  10;
 						

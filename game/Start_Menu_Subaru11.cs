@@ -44,17 +44,13 @@ public class Start_Menu_Subaru11 : MonoBehaviour
 			}
 
 
-		var pap0 = new WheelHit();
+		WheelHit rearHit;
 			
-		if ( RealLeftWheel.GetGroundHit(out pap0))
+		if ( RealLeftWheel.GetGroundHit(out rearHit))
 		{
-			double asd0;
-			asd0 = 0;
-			asd0 = pap0.force;
-
 			// Either wheel over 6000 sets the flag; both share one value, so nothing tells which
 			// wheel hit.
-			if(!(asd0 <= 6000)){
+			if(!(rearHit.force <= 6000)){
 
 				JSelectMenu.PoioCarsHit =  11;
 
@@ -62,15 +58,11 @@ public class Start_Menu_Subaru11 : MonoBehaviour
 				
 		}
 
-		var pap1 = new WheelHit();
+		WheelHit frontHit;
 			
-		if ( FrontLeftWheel.GetGroundHit(out pap1))
+		if ( FrontLeftWheel.GetGroundHit(out frontHit))
 		{
-			double asd1;
-			asd1 = 0;
-			asd1 = pap1.force;
-
-			if(!(asd1 <= 6000)){
+			if(!(frontHit.force <= 6000)){
 				
 				JSelectMenu.PoioCarsHit =  11;
 				

@@ -289,9 +289,7 @@ public class PlayerCar_SUBARU : MonoBehaviour
 	/// </summary>
 	public virtual void Go321Function()
 	{
-		float Go321FloatSpeed;
-		Go321FloatSpeed=0;
-		Go321FloatSpeed=1.9f;
+		float Go321FloatSpeed=1.9f;
 		
 		if(Go321Int==4)
 		{
@@ -417,7 +415,7 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		else
 		if(SuspensionTisEkatoFloatFrontSave>=70 && SuspensionTisEkatoFloatFrontSave<85)
 		{
-			GUI.color = GUI.color = new Color(1,0.5f,0,1);
+			GUI.color = new Color(1,0.5f,0,1);
 			GUI.Label(new Rect (Screen.width* 0.2f* 2,Screen.height* 0.125f* 7, Screen.width* 0.2f, (Screen.height* 0.125f)),HitFrontWheelTexture);
 		}		
 		else
@@ -447,7 +445,7 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		else
 		if(SuspensionTisEkatoFloatRealSave>=70 && SuspensionTisEkatoFloatRealSave<85)
 		{
-			GUI.color = GUI.color = new Color(1,0.5f,0,1);
+			GUI.color = new Color(1,0.5f,0,1);
 			GUI.Label(new Rect (Screen.width* 0.2f* 2,Screen.height* 0.125f* 7, Screen.width* 0.2f, (Screen.height* 0.125f)),HitRealWheelTexture);
 		}		
 		else
@@ -734,50 +732,42 @@ public class PlayerCar_SUBARU : MonoBehaviour
 				RealRightWheel.brakeTorque = 50;
 			if(FrontLeftWheel!=null)
 			{
-				int i=42000;
 				WheelFrictionCurve curve = FrontLeftWheel.forwardFriction;
-				curve.stiffness = i;
+				curve.stiffness = 42000;
 				FrontLeftWheel.forwardFriction = curve;
 				
-				int u=42000;
 				WheelFrictionCurve curveU = FrontLeftWheel.sidewaysFriction;
-				curveU.stiffness = u;
+				curveU.stiffness = 42000;
 				FrontLeftWheel.sidewaysFriction = curveU;		
 			}
 			if(FrontRightWheel!=null)
 			{
-				int i=42000;
 				WheelFrictionCurve curve = FrontRightWheel.forwardFriction;
-				curve.stiffness = i;
+				curve.stiffness = 42000;
 				FrontRightWheel.forwardFriction = curve;
 				
-				int u=42000;
 				WheelFrictionCurve curveU = FrontRightWheel.sidewaysFriction;
-				curveU.stiffness = u;
+				curveU.stiffness = 42000;
 				FrontRightWheel.sidewaysFriction = curveU;
 			}
 			if(RealLeftWheel!=null)
 			{
-				int i=42000;
 				WheelFrictionCurve curve = RealLeftWheel.forwardFriction;
-				curve.stiffness = i;
+				curve.stiffness = 42000;
 				RealLeftWheel.forwardFriction = curve;
 				
-				int u=42000;
 				WheelFrictionCurve curveU = RealLeftWheel.sidewaysFriction;
-				curveU.stiffness = u;
+				curveU.stiffness = 42000;
 				RealLeftWheel.sidewaysFriction = curveU;		
 			}
 			if(RealRightWheel!=null)
 			{
-				int i=42000;
 				WheelFrictionCurve curve = RealRightWheel.forwardFriction;
-				curve.stiffness = i;
+				curve.stiffness = 42000;
 				RealRightWheel.forwardFriction = curve;
 				
-				int u=42000;
 				WheelFrictionCurve curveU = RealRightWheel.sidewaysFriction;
-				curveU.stiffness = u;
+				curveU.stiffness = 42000;
 				RealRightWheel.sidewaysFriction = curveU;
 			}
 			if(FrontLeftWheel!=null)
@@ -795,10 +785,8 @@ public class PlayerCar_SUBARU : MonoBehaviour
 			
 			EngineRPM = ((FrontLeftWheelrpm + FrontRightWheelrpm + RealLeftWheelrpm + RealRightWheelrpm) / 4) * GearRatio[CurrentGear];
 			
-			float Xoxos;
-			Xoxos=CarAudio.volume;
-			if (Xoxos>0.2f)
-				CarAudio.volume = Xoxos-0.005f;
+			if (CarAudio.volume>0.2f)
+				CarAudio.volume -= 0.005f;
 			CarAudio.pitch = Mathf.Abs(EngineRPM/MaxEngineRPM)*0.5f + 0.4f;				
 			RigidbodyVelocityMagnitude=rigidbody.velocity.magnitude;
 
@@ -1212,8 +1200,7 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		if(PosoUpgradeEngine==0)
 			PosoUpgradeEngine=10;
 		
-		int Dawro;
-		Dawro=110;
+		int Dawro=110;
 		if (JSelectMenu.PioJeepExo==1)
 			EngineTorque=Dawro+PosoUpgradeEngine*25;
 		if (JSelectMenu.PioJeepExo==2)
@@ -1304,13 +1291,9 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		if (JSelectMenu.PioJeepExo==1 || JSelectMenu.PioJeepExo==2 || JSelectMenu.PioJeepExo==3)
 		{
 		
-		float Perita;
-		Perita=default(float);
-		Perita=0.71f;
+		float Perita=0.71f;
 		
-		float Kontino;
-		Kontino=default(float);
-		Kontino=0.48f;
+		float Kontino=0.48f;
 
 		FrontLeftWheel.radius = Perita;
 		FrontRightWheel.radius = Perita;
@@ -1322,67 +1305,45 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		RealLeftWheel.suspensionDistance = Kontino + 0;
 		RealRightWheel.suspensionDistance = Kontino + 0;
 
-		int ThesiAntoihs;
-		ThesiAntoihs=8;
+		int ThesiAntoihs=8;
 		
-		float r;
-		r=ThesiAntoihs;
 		JointSpring frontleftspring = FrontLeftWheel.suspensionSpring;
 
-		frontleftspring.spring = r;
+		frontleftspring.spring = ThesiAntoihs;
 		FrontLeftWheel.suspensionSpring = frontleftspring;
 		
 		
-		float v;
-		v=ThesiAntoihs;
 		JointSpring frontrightspring = FrontRightWheel.suspensionSpring;
 
-		frontrightspring.spring = v;
+		frontrightspring.spring = ThesiAntoihs;
 		FrontRightWheel.suspensionSpring = frontrightspring;
 		
-		float x;
-		x=ThesiAntoihs;
 		JointSpring leftSSpring = RealLeftWheel.suspensionSpring;
-		leftSSpring.spring = x;
+		leftSSpring.spring = ThesiAntoihs;
 		RealLeftWheel.suspensionSpring = leftSSpring;
 		
-		float z;
-		z=ThesiAntoihs;
 		JointSpring rightSSpring = RealRightWheel.suspensionSpring;
-		rightSSpring.spring = z;
+		rightSSpring.spring = ThesiAntoihs;
 		RealRightWheel.suspensionSpring = rightSSpring;
 		
 
 		
-		float FrontLeftWheelspringDamper;
-		FrontLeftWheelspringDamper=default(float);
-		FrontLeftWheelspringDamper=0.2f;
-
 		JointSpring frontleftspringDamper = FrontLeftWheel.suspensionSpring;
 
-		frontleftspringDamper.damper = FrontLeftWheelspringDamper;
+		frontleftspringDamper.damper = 0.2f;
 		FrontLeftWheel.suspensionSpring = frontleftspringDamper;
 		
-		float FrontRightWheelspringDamper2;
-		FrontRightWheelspringDamper2=default(float);
-		FrontRightWheelspringDamper2=0.2f;
 		JointSpring frontrightspringDamper = FrontRightWheel.suspensionSpring;
 
-		frontrightspringDamper.damper = FrontRightWheelspringDamper2;
+		frontrightspringDamper.damper = 0.2f;
 		FrontRightWheel.suspensionSpring = frontrightspringDamper;
 		
-		float RealLeftWheelspringDamper3;
-		RealLeftWheelspringDamper3=default(float);
-		RealLeftWheelspringDamper3=0.2f;
 		JointSpring RealLeftWheelspringDamper = RealLeftWheel.suspensionSpring;
-		RealLeftWheelspringDamper.damper = RealLeftWheelspringDamper3;
+		RealLeftWheelspringDamper.damper = 0.2f;
 		RealLeftWheel.suspensionSpring = RealLeftWheelspringDamper;
 		
-		float rightSSpringDamper4;
-		rightSSpringDamper4=default(float);
-		rightSSpringDamper4=0.2f;
 		JointSpring rightSSpringDamper = RealRightWheel.suspensionSpring;
-		rightSSpringDamper.damper = rightSSpringDamper4;
+		rightSSpringDamper.damper = 0.2f;
 		RealRightWheel.suspensionSpring = rightSSpringDamper;	
 		}
 
@@ -1392,73 +1353,50 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		FrontRightWheel.radius = 0.88f;
 		RealLeftWheel.radius = 0.88f;
 		RealRightWheel.radius = 0.88f;
-		float Kontino;
-		Kontino=default(float);
-		Kontino=0.6f;
+		float Kontino=0.6f;
 		FrontLeftWheel.suspensionDistance = Kontino;
 		FrontRightWheel.suspensionDistance = Kontino;
 		RealLeftWheel.suspensionDistance = Kontino + 0;
 		RealRightWheel.suspensionDistance = Kontino + 0;
 
-		int ThesiAntoihs;
-		ThesiAntoihs=7;
+		int ThesiAntoihs=7;
 
-		float a;
-		a=ThesiAntoihs;
 		JointSpring frontleftspring = FrontLeftWheel.suspensionSpring;
 
-		frontleftspring.spring = a;
+		frontleftspring.spring = ThesiAntoihs;
 		FrontLeftWheel.suspensionSpring = frontleftspring;
 		
-		float b;
-		b=ThesiAntoihs;
 		JointSpring frontrightspring = FrontRightWheel.suspensionSpring;
 
-		frontrightspring.spring = b;
+		frontrightspring.spring = ThesiAntoihs;
 		FrontRightWheel.suspensionSpring = frontrightspring;
 		
-		float c;
-		c=ThesiAntoihs;
 		JointSpring leftSSpring = RealLeftWheel.suspensionSpring;
 
-		leftSSpring.spring = c;
+		leftSSpring.spring = ThesiAntoihs;
 		RealLeftWheel.suspensionSpring = leftSSpring;
 		
-		float d;
-		d=ThesiAntoihs;
 		JointSpring rightSSpring = RealRightWheel.suspensionSpring;
 
-		rightSSpring.spring = d;
+		rightSSpring.spring = ThesiAntoihs;
 		RealRightWheel.suspensionSpring = rightSSpring;
 		
 
 
-		float FrontLeftWheelspringDamper;
-		FrontLeftWheelspringDamper=default(float);
-		FrontLeftWheelspringDamper=0.6f;
 		JointSpring frontleftspringDamper = FrontLeftWheel.suspensionSpring;
-		frontleftspringDamper.damper = FrontLeftWheelspringDamper;
+		frontleftspringDamper.damper = 0.6f;
 		FrontLeftWheel.suspensionSpring = frontleftspringDamper;
 		
-		float FrontRightWheelspringDamper2;
-		FrontRightWheelspringDamper2=default(float);
-		FrontRightWheelspringDamper2=0.6f;
 		JointSpring frontrightspringDamper = FrontRightWheel.suspensionSpring;
-		frontrightspringDamper.damper = FrontRightWheelspringDamper2;
+		frontrightspringDamper.damper = 0.6f;
 		FrontRightWheel.suspensionSpring = frontrightspringDamper;
 		
-		float RealLeftWheelspringDamper3;
-		RealLeftWheelspringDamper3=default(float);
-		RealLeftWheelspringDamper3=0.6f;
 		JointSpring RealLeftWheelspringDamper = RealLeftWheel.suspensionSpring;
-		RealLeftWheelspringDamper.damper = RealLeftWheelspringDamper3;
+		RealLeftWheelspringDamper.damper = 0.6f;
 		RealLeftWheel.suspensionSpring = RealLeftWheelspringDamper;
 		
-		float rightSSpringDamper4;
-		rightSSpringDamper4=default(float);
-		rightSSpringDamper4=0.6f;
 		JointSpring rightSSpringDamper = RealRightWheel.suspensionSpring;
-		rightSSpringDamper.damper = rightSSpringDamper4;
+		rightSSpringDamper.damper = 0.6f;
 		RealRightWheel.suspensionSpring = rightSSpringDamper;		
 		}
 		
@@ -1469,8 +1407,7 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		rigidbody.angularDrag= 0.0f;
 		
 		{
-		float DefTarget;
-		DefTarget=0;
+		float DefTarget=0;
 		JointSpring frontleftspring = FrontLeftWheel.suspensionSpring;
 		frontleftspring.targetPosition = DefTarget;
 		FrontLeftWheel.suspensionSpring = frontleftspring;
@@ -1493,14 +1430,12 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		MprostaStiffness=12000;
 		PlagiaStiffness=2500;
 		
-		float Pippij;
-		Pippij=default(float);
-		Pippij=1.0f;
+		float WheelMass=1.0f;
 		
-		FrontLeftWheel.mass = Pippij;
-		FrontRightWheel.mass = Pippij;
-		RealLeftWheel.mass = Pippij;
-		RealRightWheel.mass = Pippij;	
+		FrontLeftWheel.mass = WheelMass;
+		FrontRightWheel.mass = WheelMass;
+		RealLeftWheel.mass = WheelMass;
+		RealRightWheel.mass = WheelMass;	
 		
 		VextremumSlip=1.000f;
 		VextremumValue=0.01f;
@@ -1515,257 +1450,177 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		// 10800. CheckGkazi later sets them to MprostaStiffness and PlagiaStiffness every frame.
 		GlistreiMprosta=1.4f;
 		GlistreiPlai=1.2f;
-		float a0 = VextremumSlip;
-	
 		WheelFrictionCurve forwardFLc = FrontLeftWheel.forwardFriction;
-		forwardFLc.extremumSlip = a0;
+		forwardFLc.extremumSlip = VextremumSlip;
 		FrontLeftWheel.forwardFriction = forwardFLc;
 		
-		float b0 = VextremumValue;
-	
 		WheelFrictionCurve forwardFLc2 = FrontLeftWheel.forwardFriction;
-		forwardFLc2.extremumValue = b0;
+		forwardFLc2.extremumValue = VextremumValue;
 		FrontLeftWheel.forwardFriction = forwardFLc2;
 		
-		float c0 = VasymptoteSlip;
-	
 		WheelFrictionCurve forwardFLc3 = FrontLeftWheel.forwardFriction;
-		forwardFLc3.asymptoteSlip = c0;
+		forwardFLc3.asymptoteSlip = VasymptoteSlip;
 		FrontLeftWheel.forwardFriction = forwardFLc3;
 		
-		float d0 = VasymptoteValue;
-	
 		WheelFrictionCurve forwardFLc4 = FrontLeftWheel.forwardFriction;
-		forwardFLc4.asymptoteValue = d0;
+		forwardFLc4.asymptoteValue = VasymptoteValue;
 		FrontLeftWheel.forwardFriction = forwardFLc4;
 		
-		float e0 = Vstiffness*GlistreiMprosta;
-
 		WheelFrictionCurve forwardFLc5 = FrontLeftWheel.forwardFriction;
-		forwardFLc5.stiffness = e0;
+		forwardFLc5.stiffness = Vstiffness*GlistreiMprosta;
 		FrontLeftWheel.forwardFriction = forwardFLc5;
 		FrontLeftWheelforwardFrictionstiffnessSAVE=FrontLeftWheel.forwardFriction.stiffness;
 		
 
-		float f0 = VextremumSlip;
-
 		WheelFrictionCurve sidewaysFL = FrontLeftWheel.sidewaysFriction;
-		sidewaysFL.extremumSlip = f0;
+		sidewaysFL.extremumSlip = VextremumSlip;
 		FrontLeftWheel.sidewaysFriction = sidewaysFL;
 		
-		float g0 = VextremumValue;
-	
 		WheelFrictionCurve sidewaysFL6 = FrontLeftWheel.sidewaysFriction;
-		sidewaysFL6.extremumValue = g0;
+		sidewaysFL6.extremumValue = VextremumValue;
 		FrontLeftWheel.sidewaysFriction = sidewaysFL6;
 		
-		float h0 = VasymptoteSlip;
-	
 		WheelFrictionCurve sidewaysFL7 = FrontLeftWheel.sidewaysFriction;
-		sidewaysFL7.asymptoteSlip = h0;
+		sidewaysFL7.asymptoteSlip = VasymptoteSlip;
 		FrontLeftWheel.sidewaysFriction = sidewaysFL7;
 		
-		float i0 = VasymptoteValue;
-	
 		WheelFrictionCurve sidewaysFL8 = FrontLeftWheel.sidewaysFriction;
-		sidewaysFL8.asymptoteValue = i0;
+		sidewaysFL8.asymptoteValue = VasymptoteValue;
 		FrontLeftWheel.sidewaysFriction = sidewaysFL8;
 		
-		float j0 = Vstiffness*GlistreiPlai;
-
 		WheelFrictionCurve sidewaysFL9 = FrontLeftWheel.sidewaysFriction;
-		sidewaysFL9.stiffness = j0;
+		sidewaysFL9.stiffness = Vstiffness*GlistreiPlai;
 		FrontLeftWheel.sidewaysFriction = sidewaysFL9;
 		FrontLeftWheelsidewaysFrictionstiffnessSAVE=FrontLeftWheel.sidewaysFriction.stiffness;
 
 
-		float k0 = VextremumSlip;
-	
 		WheelFrictionCurve FLc10 = FrontRightWheel.forwardFriction;
-		FLc10.extremumSlip = k0;
+		FLc10.extremumSlip = VextremumSlip;
 		FrontRightWheel.forwardFriction = FLc10;
 		
-		float l0 = VextremumValue;
-	
 		WheelFrictionCurve FLc11 = FrontRightWheel.forwardFriction;
-		FLc11.extremumValue = l0;
+		FLc11.extremumValue = VextremumValue;
 		FrontRightWheel.forwardFriction = FLc11;
 		
-		float m0 = VasymptoteSlip;
-
 		WheelFrictionCurve FLc12 = FrontRightWheel.forwardFriction;
-		FLc12.asymptoteSlip = m0;
+		FLc12.asymptoteSlip = VasymptoteSlip;
 		FrontRightWheel.forwardFriction = FLc12;
 		
-		float n0 = VasymptoteValue;
-
 		WheelFrictionCurve FLc13 = FrontRightWheel.forwardFriction;
-		FLc13.asymptoteValue = n0;
+		FLc13.asymptoteValue = VasymptoteValue;
 		FrontRightWheel.forwardFriction = FLc13;
 		
-		float o0 = Vstiffness*GlistreiMprosta;
-		
 		WheelFrictionCurve FLc14 = FrontRightWheel.forwardFriction;
-		FLc14.stiffness = o0;
+		FLc14.stiffness = Vstiffness*GlistreiMprosta;
 		FrontRightWheel.forwardFriction = FLc14;
 		FrontRightWheelforwardFrictionstiffnessSAVE=FrontRightWheel.forwardFriction.stiffness;
 		
 
-		float p0 = VextremumSlip;
-	
 		WheelFrictionCurve FLc22 = FrontRightWheel.sidewaysFriction;
-		FLc22.extremumSlip = p0;
+		FLc22.extremumSlip = VextremumSlip;
 		FrontRightWheel.sidewaysFriction = FLc22;
 		
-		float q0 = VextremumValue;
-
 		WheelFrictionCurve FLc23 = FrontRightWheel.sidewaysFriction;
-		FLc23.extremumValue = q0;
+		FLc23.extremumValue = VextremumValue;
 		FrontRightWheel.sidewaysFriction = FLc23;
 		
-		float r0 = VasymptoteSlip;
-	
 		WheelFrictionCurve FLc24 = FrontRightWheel.sidewaysFriction;
-		FLc24.asymptoteSlip = r0;
+		FLc24.asymptoteSlip = VasymptoteSlip;
 		FrontRightWheel.sidewaysFriction = FLc24;
 		
-		float s0 = VasymptoteValue;
-	
 		WheelFrictionCurve FLc25 = FrontRightWheel.sidewaysFriction;
-		FLc25.asymptoteValue = s0;
+		FLc25.asymptoteValue = VasymptoteValue;
 		FrontRightWheel.sidewaysFriction = FLc25;
 		
-		float t0 = Vstiffness*GlistreiPlai;
-		
 		WheelFrictionCurve FLc26 = FrontRightWheel.sidewaysFriction;
-		FLc26.stiffness = t0;
+		FLc26.stiffness = Vstiffness*GlistreiPlai;
 		FrontRightWheel.sidewaysFriction = FLc26;
 		FrontRightWheelsidewaysFrictionstiffnessSAVE=FrontRightWheel.sidewaysFriction.stiffness;
 		
 
-		float u0 = VextremumSlip;
-	
 		WheelFrictionCurve forwardRLc2 = RealLeftWheel.forwardFriction;
-		forwardRLc2.extremumSlip = u0;
+		forwardRLc2.extremumSlip = VextremumSlip;
 		RealLeftWheel.forwardFriction = forwardRLc2;
 		
-		float v0 = VextremumValue;
-
 		WheelFrictionCurve forwardRLc = RealLeftWheel.forwardFriction;
-		forwardRLc.extremumValue = v0;
+		forwardRLc.extremumValue = VextremumValue;
 		RealLeftWheel.forwardFriction = forwardRLc;
 		
-		float w0 = VasymptoteSlip;
-		
 		WheelFrictionCurve forwardRLc3 = RealLeftWheel.forwardFriction;
-		forwardRLc3.asymptoteSlip = w0;
+		forwardRLc3.asymptoteSlip = VasymptoteSlip;
 		RealLeftWheel.forwardFriction = forwardRLc3;
 		
-		float x0 = VasymptoteValue;
-	
 		WheelFrictionCurve forwardRLc4 = RealLeftWheel.forwardFriction;
-		forwardRLc4.asymptoteValue = x0;
+		forwardRLc4.asymptoteValue = VasymptoteValue;
 		RealLeftWheel.forwardFriction = forwardRLc4;
 		
-		float y0 = Vstiffness*GlistreiMprosta;
-	
 		WheelFrictionCurve forwardRLc5 = RealLeftWheel.forwardFriction;
-		forwardRLc5.stiffness = y0;
+		forwardRLc5.stiffness = Vstiffness*GlistreiMprosta;
 		RealLeftWheel.forwardFriction = forwardRLc5;
 		RealLeftWheelforwardFrictionstiffnessSAVE=RealLeftWheel.forwardFriction.stiffness;
 		
 		
-		float z0 = VextremumSlip;
-	
 		WheelFrictionCurve sidewaysRL1 = RealLeftWheel.sidewaysFriction;
-		sidewaysRL1.extremumSlip = z0;
+		sidewaysRL1.extremumSlip = VextremumSlip;
 		RealLeftWheel.sidewaysFriction = sidewaysRL1;
 
-		float aa = VextremumValue;
-	
 		WheelFrictionCurve sidewaysRL2 = RealLeftWheel.sidewaysFriction;
-		sidewaysRL2.extremumValue = aa;
+		sidewaysRL2.extremumValue = VextremumValue;
 		RealLeftWheel.sidewaysFriction = sidewaysRL2;
 		
-		float ba = VasymptoteSlip;
-		
 		WheelFrictionCurve sidewaysRL3 = RealLeftWheel.sidewaysFriction;
-		sidewaysRL3.asymptoteSlip = ba;
+		sidewaysRL3.asymptoteSlip = VasymptoteSlip;
 		RealLeftWheel.sidewaysFriction = sidewaysRL3;
 		
-		float ca = VasymptoteValue;
-	
 		WheelFrictionCurve sidewaysRL4 = RealLeftWheel.sidewaysFriction;
-		sidewaysRL4.asymptoteValue = ca;
+		sidewaysRL4.asymptoteValue = VasymptoteValue;
 		RealLeftWheel.sidewaysFriction = sidewaysRL4;
 		
-		float da = Vstiffness*GlistreiPlai;
-		
 		WheelFrictionCurve sidewaysRL5 = RealLeftWheel.sidewaysFriction;
-		sidewaysRL5.stiffness = da;
+		sidewaysRL5.stiffness = Vstiffness*GlistreiPlai;
 		RealLeftWheel.sidewaysFriction = sidewaysRL5;
 		RealLeftWheelsidewaysFrictionstiffnessSAVE=RealLeftWheel.sidewaysFriction.stiffness;
 
-		float ea = VextremumSlip;
-
 		WheelFrictionCurve forwardRR1 = RealRightWheel.forwardFriction;
-		forwardRR1.extremumSlip = ea;
+		forwardRR1.extremumSlip = VextremumSlip;
 		RealRightWheel.forwardFriction = forwardRR1;
 		
-		float fa = VextremumValue;
-
 		WheelFrictionCurve forwardRR2 = RealRightWheel.forwardFriction;
-		forwardRR2.extremumValue = fa;
+		forwardRR2.extremumValue = VextremumValue;
 		RealRightWheel.forwardFriction = forwardRR2;
 		
-		float ga = VasymptoteSlip;
-	
 		WheelFrictionCurve forwardRR3 = RealRightWheel.forwardFriction;
-		forwardRR3.asymptoteSlip = ga;
+		forwardRR3.asymptoteSlip = VasymptoteSlip;
 		RealRightWheel.forwardFriction = forwardRR3;
 		
-		float ha = VasymptoteValue;
-		
 		WheelFrictionCurve forwardRR4 = RealRightWheel.forwardFriction;
-		forwardRR4.asymptoteValue = ha;
+		forwardRR4.asymptoteValue = VasymptoteValue;
 		RealRightWheel.forwardFriction = forwardRR4;
 		
-		float ia = Vstiffness*GlistreiMprosta;		
-
 		WheelFrictionCurve forwardRR5 = RealRightWheel.forwardFriction;
-		forwardRR5.stiffness = ia;
+		forwardRR5.stiffness = Vstiffness*GlistreiMprosta;
 		RealRightWheel.forwardFriction = forwardRR5;
 		RealRightWheelforwardFrictionstiffnessSAVE=RealRightWheel.forwardFriction.stiffness;
 
 
-		float ja = VextremumSlip;
-		
 		WheelFrictionCurve sidewaysRR1 = RealRightWheel.sidewaysFriction;
-		sidewaysRR1.extremumSlip = ja;
+		sidewaysRR1.extremumSlip = VextremumSlip;
 		RealRightWheel.sidewaysFriction = sidewaysRR1;
 
-		float ka = VextremumValue;
-
 		WheelFrictionCurve sidewaysRR2 = RealRightWheel.sidewaysFriction;
-		sidewaysRR2.extremumValue = ka;
+		sidewaysRR2.extremumValue = VextremumValue;
 		RealRightWheel.sidewaysFriction = sidewaysRR2;
 		
-		float la = VasymptoteSlip;
-		
 		WheelFrictionCurve sidewaysRR3 = RealRightWheel.sidewaysFriction;
-		sidewaysRR3.asymptoteSlip = la;
+		sidewaysRR3.asymptoteSlip = VasymptoteSlip;
 		RealRightWheel.sidewaysFriction = sidewaysRR3;
 		
-		float ma = VasymptoteValue;
-		
 		WheelFrictionCurve sidewaysRR4 = RealRightWheel.sidewaysFriction;
-		sidewaysRR4.asymptoteValue = ma;
+		sidewaysRR4.asymptoteValue = VasymptoteValue;
 		RealRightWheel.sidewaysFriction = sidewaysRR4;
 		
-		float na = Vstiffness*GlistreiPlai;
-		
 		WheelFrictionCurve sidewaysRR5 = RealRightWheel.sidewaysFriction;
-		sidewaysRR5.stiffness = na;
+		sidewaysRR5.stiffness = Vstiffness*GlistreiPlai;
 		RealRightWheel.sidewaysFriction = sidewaysRR5;
 		RealRightWheelsidewaysFrictionstiffnessSAVE=RealRightWheel.sidewaysFriction.stiffness;
 	}
@@ -1775,10 +1630,8 @@ public class PlayerCar_SUBARU : MonoBehaviour
 	/// </summary>
 	public virtual void SetupCenterOfMass () 
 	{
-		float kati1;
-		kati1=0.2f;
 		Vector3 com = rigidbody.centerOfMass;
-		com.y = kati1;
+		com.y = 0.2f;
 		rigidbody.centerOfMass = com;
 	}
 	

@@ -278,11 +278,7 @@ public class J0001Go : UnityEngine.MonoBehaviour
 			// saved before the browser opens.
 			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 1, UnityEngine.Screen.height * 0.125f * 7, UnityEngine.Screen.width * 0.2f, UnityEngine.Screen.height * 0.125f), new UnityEngine.GUIContent(ButtonRateTexture)))
 			{
-				float a = default(float);
-				float i = default(float);
-				a = PlayerCar_SUBARU.FilesDataDim[1];
-				i = a + 20000;
-				PlayerCar_SUBARU.FilesDataDim[1] = i;
+				PlayerCar_SUBARU.FilesDataDim[1] += 20000;
 				FILES_DATA.SaveFile();
 				PlayerCar_SUBARU.FilesDataDim[0] = 120;
 				FILES_DATA.SaveFile();
@@ -310,88 +306,74 @@ public class J0001Go : UnityEngine.MonoBehaviour
 			TestText.text = FILES.SaveTestText;
 			LoadingText.text = string.Empty;
 			LoadingText.material.color = UnityEngine.Color.white;
-			string r = string.Empty;
-			string t = string.Empty;
 			// PistaSelect starts at 1, so track N's records are at index N-1. Each record is
 			// coerced to a string because the arrays hold plain objects.
-			object ak = PlayerCar_SUBARU.Recors1[(int)(JSelectMenu.PistaSelect - 1)];
-			if (!(ak is string)) ak = Boo.Lang.Runtime.RuntimeServices.Coerce(ak, typeof(string));
-			r = (string) ak;
+			object record1 = PlayerCar_SUBARU.Recors1[(int)(JSelectMenu.PistaSelect - 1)];
+			if (!(record1 is string)) record1 = Boo.Lang.Runtime.RuntimeServices.Coerce(record1, typeof(string));
+			string recordText = (string) record1;
 			// A record that starts with "99" has not been set yet, so dashes are shown instead of
 			// a time. The string must be at least two characters long, or Substring throws.
-			t = r.Substring(0, 2);
+			string recordStart = recordText.Substring(0, 2);
 			RecorText1.material.color = UnityEngine.Color.white;
-			string u = "000";
-			if (t == "99") UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f * 4, UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f), "Best time 1:  --:--.--");
+			if (recordStart == "99") UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f * 4, UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f), "Best time 1:  --:--.--");
 			else
 			{
-				u = string.Format("Best time 1:  {0:00}", PlayerCar_SUBARU.Recors1[(int)(JSelectMenu.PistaSelect - 1)]);
-				UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f * 4, UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f), u);
+				string bestTime1 = string.Format("Best time 1:  {0:00}", PlayerCar_SUBARU.Recors1[(int)(JSelectMenu.PistaSelect - 1)]);
+				UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f * 4, UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f), bestTime1);
 			}
-			object al = PlayerCar_SUBARU.Recors2[(int)(JSelectMenu.PistaSelect - 1)];
-			if (!(al is string)) al = Boo.Lang.Runtime.RuntimeServices.Coerce(al, typeof(string));
-			r = (string) al;
-			t = r.Substring(0, 2);
+			object record2 = PlayerCar_SUBARU.Recors2[(int)(JSelectMenu.PistaSelect - 1)];
+			if (!(record2 is string)) record2 = Boo.Lang.Runtime.RuntimeServices.Coerce(record2, typeof(string));
+			recordText = (string) record2;
+			recordStart = recordText.Substring(0, 2);
 			RecorText2.material.color = UnityEngine.Color.white;
-			string v = "000";
-			if (t == "99") UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f * 5, UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f), "Best time 2:  --:--.--");
+			if (recordStart == "99") UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f * 5, UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f), "Best time 2:  --:--.--");
 			else
 			{
-				v = string.Format("Best time 2:  {0:00}", PlayerCar_SUBARU.Recors2[(int)(JSelectMenu.PistaSelect - 1)]);
-				UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f * 5, UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f), v);
+				string bestTime2 = string.Format("Best time 2:  {0:00}", PlayerCar_SUBARU.Recors2[(int)(JSelectMenu.PistaSelect - 1)]);
+				UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f * 5, UnityEngine.Screen.width * 0.2f * 2, UnityEngine.Screen.height * 0.125f), bestTime2);
 			}
-			string w = "000";
-			w = string.Format("Beat Time ->  {0:00} to UNLOCK next Stage", PlayerCar_SUBARU.Recors3[(int)(JSelectMenu.PistaSelect - 1)]);
-			UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 1.5f, UnityEngine.Screen.height * 0.125f * 1 * 1.5f, UnityEngine.Screen.width * 0.2f * 3, UnityEngine.Screen.height * 0.155f), new UnityEngine.GUIContent(Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", w), ClockTexture));
-			string x = string.Empty;
-			string y = string.Empty;
-			string z = string.Empty;
-			string ab = string.Empty;
-			string ac = string.Empty;
-			string ad = string.Empty;
-			string ae = string.Empty;
-			int ag = 0;
-			string ai = string.Empty;
-			object am = PlayerCar_SUBARU.Recors3[(int)(JSelectMenu.PistaSelect - 1)];
-			if (!(am is string)) am = Boo.Lang.Runtime.RuntimeServices.Coerce(am, typeof(string));
-			ab = (string) am;
+			string beatTimeText = string.Format("Beat Time ->  {0:00} to UNLOCK next Stage", PlayerCar_SUBARU.Recors3[(int)(JSelectMenu.PistaSelect - 1)]);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 1.5f, UnityEngine.Screen.height * 0.125f * 1 * 1.5f, UnityEngine.Screen.width * 0.2f * 3, UnityEngine.Screen.height * 0.155f), new UnityEngine.GUIContent(Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", beatTimeText), ClockTexture));
+			object target = PlayerCar_SUBARU.Recors3[(int)(JSelectMenu.PistaSelect - 1)];
+			if (!(target is string)) target = Boo.Lang.Runtime.RuntimeServices.Coerce(target, typeof(string));
+			string targetTime = (string) target;
 			// Target times are read by position as "MM?SS?hh": minutes at 0–1, seconds at 3–4,
 			// hundredths at 6–7. Other lengths or layouts break these Substring and int.Parse
 			// calls.
-			ac = ab.Substring(0, 2);
-			ad = ab.Substring(3, 2);
-			ae = ab.Substring(6, 2);
+			string minutes = targetTime.Substring(0, 2);
+			string seconds = targetTime.Substring(3, 2);
+			string hundredths = targetTime.Substring(6, 2);
 			// The three prize times are the target time minus 0, 2 and 4 seconds. Only the seconds
-			// change: minutes never carry. Example: "01:35.20" gives z "01:35.20", y "01:33.20"
-			// and x "01:31.20".
-			ag = int.Parse(ad);
-			ag -= 0;
-			ai = ac;
-			if (ag < 10) ai = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(ai, ":0"), ag.ToString());
-			else ai = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(ai, ":"), ag.ToString());
-			ai = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(ai, "."), ae);
-			z = ai;
-			ag = int.Parse(ad);
-			ag -= 2;
-			ai = ac;
-			if (ag < 10) ai = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(ai, ":0"), ag.ToString());
-			else ai = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(ai, ":"), ag.ToString());
-			ai = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(ai, "."), ae);
-			y = ai;
-			ag = int.Parse(ad);
-			ag -= 4;
-			ai = ac;
-			if (ag < 10) ai = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(ai, ":0"), ag.ToString());
-			else ai = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(ai, ":"), ag.ToString());
-			ai = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(ai, "."), ae);
-			x = ai;
-			// This tests ag after the 4-second subtraction. The prize rows are hidden when the
-			// target has fewer than 4 seconds in its seconds part, for example "01:03.20".
-			if (ag >= 0)
+			// change: minutes never carry. Example: "01:35.20" gives third place "01:35.20", second
+			// "01:33.20" and first "01:31.20".
+			int prizeSeconds = int.Parse(seconds);
+			prizeSeconds -= 0;
+			string prizeTime = minutes;
+			if (prizeSeconds < 10) prizeTime = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(prizeTime, ":0"), prizeSeconds.ToString());
+			else prizeTime = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(prizeTime, ":"), prizeSeconds.ToString());
+			prizeTime = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(prizeTime, "."), hundredths);
+			string thirdPlaceTime = prizeTime;
+			prizeSeconds = int.Parse(seconds);
+			prizeSeconds -= 2;
+			prizeTime = minutes;
+			if (prizeSeconds < 10) prizeTime = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(prizeTime, ":0"), prizeSeconds.ToString());
+			else prizeTime = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(prizeTime, ":"), prizeSeconds.ToString());
+			prizeTime = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(prizeTime, "."), hundredths);
+			string secondPlaceTime = prizeTime;
+			prizeSeconds = int.Parse(seconds);
+			prizeSeconds -= 4;
+			prizeTime = minutes;
+			if (prizeSeconds < 10) prizeTime = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(prizeTime, ":0"), prizeSeconds.ToString());
+			else prizeTime = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(prizeTime, ":"), prizeSeconds.ToString());
+			prizeTime = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(prizeTime, "."), hundredths);
+			string firstPlaceTime = prizeTime;
+			// This tests prizeSeconds after the 4-second subtraction. The prize rows are hidden when
+			// the target has fewer than 4 seconds in its seconds part, for example "01:03.20".
+			if (prizeSeconds >= 0)
 			{
-				UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 0, UnityEngine.Screen.height * 0.125f * 3, UnityEngine.Screen.width * 0.25f, UnityEngine.Screen.height * 0.125f), new UnityEngine.GUIContent(Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", x), YouWin1osTexture));
-				UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 0, UnityEngine.Screen.height * 0.125f * 4, UnityEngine.Screen.width * 0.25f, UnityEngine.Screen.height * 0.125f), new UnityEngine.GUIContent(Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", y), YouWin2osTexture));
-				UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 0, UnityEngine.Screen.height * 0.125f * 5, UnityEngine.Screen.width * 0.25f, UnityEngine.Screen.height * 0.125f), new UnityEngine.GUIContent(Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", z), YouWin3osTexture));
+				UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 0, UnityEngine.Screen.height * 0.125f * 3, UnityEngine.Screen.width * 0.25f, UnityEngine.Screen.height * 0.125f), new UnityEngine.GUIContent(Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", firstPlaceTime), YouWin1osTexture));
+				UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 0, UnityEngine.Screen.height * 0.125f * 4, UnityEngine.Screen.width * 0.25f, UnityEngine.Screen.height * 0.125f), new UnityEngine.GUIContent(Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", secondPlaceTime), YouWin2osTexture));
+				UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f * 0, UnityEngine.Screen.height * 0.125f * 5, UnityEngine.Screen.width * 0.25f, UnityEngine.Screen.height * 0.125f), new UnityEngine.GUIContent(Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", thirdPlaceTime), YouWin3osTexture));
 			}
 			if (UnityEngine.Screen.width < 500) UnityEngine.GUI.skin = GuiSkin1; else if (UnityEngine.Screen.width < 1200) UnityEngine.GUI.skin = GuiSkin2; else if (UnityEngine.Screen.width < 1800) UnityEngine.GUI.skin = GuiSkin3; else UnityEngine.GUI.skin = GuiSkin4;
 			// go is the start state. At 0 the screen waits for input. Above 0 the loading
@@ -497,9 +479,7 @@ public class J0001Go : UnityEngine.MonoBehaviour
 		if (go > 40 && go < 44)
 		{
 			FileFuel.ReadFile();
-			float a = default(float);
-			a = JSelectMenu.PosoFuel - 1;
-			JSelectMenu.PosoFuel = a;
+			JSelectMenu.PosoFuel -= 1;
 			UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("J001Go Poses Benzines exo akoma ", JSelectMenu.PosoFuel));
 			FileFuel.SaveFile();
 			go = 45;

@@ -197,8 +197,8 @@ public class JSelectMenu : MonoBehaviour
         GUI.skin = GuiSkinLabel;
         // These empty labels only draw the skin's background as a top bar (the top 10% of the
         // screen) and a bottom bar (the last eighth).
-        GUI.Label(new Rect((float)(Screen.width * 1 * 0), Screen.height * 0.1f * 0, (float)(Screen.width * 1), Screen.height * 0.1f), "");
-        GUI.Label(new Rect((float)(Screen.width * 1 * 0), Screen.height * 0.125f * 7, (float)(Screen.width * 1), Screen.height * 0.125f), "");
+        GUI.Label(new Rect(Screen.width * 1 * 0, Screen.height * 0.1f * 0, Screen.width * 1, Screen.height * 0.1f), "");
+        GUI.Label(new Rect(Screen.width * 1 * 0, Screen.height * 0.125f * 7, Screen.width * 1, Screen.height * 0.125f), "");
         // The skin is chosen by screen width: below 500, below 1200, below 1800, or wider. For
         // example, 1280 px uses GuiSkin3. This block is repeated before every button group because
         // other blocks change GUI.skin in between.
@@ -223,18 +223,6 @@ public class JSelectMenu : MonoBehaviour
                     GUI.skin = GuiSkin4;
                 }
             }
-        }
-        int Afstand;
-        Afstand = default(int);
-        // Afstand is set here but not read anywhere in this method. With LiteOrFull forced to 0 it
-        // would be the screen height divided by 9, for example 1080/9 = 120.
-        if (LiteOrFull == 0)
-        {
-            Afstand = Screen.height / 9;
-        }
-        if (LiteOrFull == 1)
-        {
-            Afstand = 5;
         }
         // Stays hidden in practice, because Update sets AllLevelUnLockAndMoneyButton to 0 on every
         // frame.
@@ -283,8 +271,6 @@ public class JSelectMenu : MonoBehaviour
                 }
             }
         }
-        string NomizmataHellas = string.Empty;
-        NomizmataHellas = "Start";
         // The start and buy buttons share the bottom row with the upgrade screen, so they are only
         // shown while the lift is down.
         if (RabaGoUp == 0)
@@ -384,12 +370,8 @@ public class JSelectMenu : MonoBehaviour
         // Buying when both are equal leaves 0 credits.
         if (BuyNewCar == 1)
         {
-            float Original;
-            Original = default(float);
-            float Kostizei;
-            Kostizei = default(float);
-            Kostizei = PlayerCar_SUBARU.FilesDataDim[(int)(PrintPosoKostizeiC + 5)];
-            Original = PlayerCar_SUBARU.FilesDataDim[1];
+            float Kostizei = PlayerCar_SUBARU.FilesDataDim[(int)(PrintPosoKostizeiC + 5)];
+            float Original = PlayerCar_SUBARU.FilesDataDim[1];
             if (!(Original - Kostizei < 0))
             {
                 GUI.Box(new Rect(Screen.width * 0.2f * 1, Screen.height * 0.125f * 4, Screen.width * 0.2f * 3, Screen.height * 0.125f * 3), " \n \n\n ");
@@ -434,14 +416,8 @@ public class JSelectMenu : MonoBehaviour
         // per press.
         if (AllLevelUnLockAndMoneyButton == 1 && GUI.RepeatButton(new Rect(Screen.width / 90, Screen.height / 3.08f, Screen.width / 7.1f, Screen.height / 13.8f), "Cr 500"))
         {
-            float Original;
-            Original = default(float);
-            float ExtraKostizei;
-            ExtraKostizei = default(float);
             MoneyAudio.Play();
-            Original = PlayerCar_SUBARU.FilesDataDim[1];
-            ExtraKostizei = Original + 500;
-            PlayerCar_SUBARU.FilesDataDim[1] = ExtraKostizei;
+            PlayerCar_SUBARU.FilesDataDim[1] += 500;
             FILES_DATA.SaveFile();
         }
         GUI.skin = GuiSkinDiafanoMenuButton;
@@ -600,11 +576,9 @@ public class JSelectMenu : MonoBehaviour
                 GUI.Label(new Rect(Screen.width * 0.2f * 2, Screen.height * 0.125f * 4.5f, Screen.width * 0.2f, Screen.height * 0.125f), MenuWheelTexture);
                 GUI.Label(new Rect(Screen.width * 0.2f * 3, Screen.height * 0.125f * 4.5f, Screen.width * 0.2f, Screen.height * 0.125f), MenuBrakeTexture);
             }
-            float Plousenou;
-            Plousenou = default(float);
             // The credits are read once here. Every Buy below subtracts from this copy, so only
             // one purchase should happen per GUI pass.
-            Plousenou = PlayerCar_SUBARU.FilesDataDim[1];
+            float Plousenou = PlayerCar_SUBARU.FilesDataDim[1];
             // Each part's level is rounded the same way, then picks its 1 to 10 texture. A level
             // of 0 keeps whatever texture was set last.
             PosoUpdateExoABS1 = Mathf.Round(PosoUpdateExo1);
@@ -1578,14 +1552,10 @@ public class JSelectMenu : MonoBehaviour
                 RabaGoDown = 0;
             }
         }
-        float NewRabaY;
-        NewRabaY = RabasYpsosSave + RabaY;
-        Vector3 pos;
-        pos = RabaGameObject.transform.position;
-        float RabaMY;
-        pos.y = RabaMY = NewRabaY;
-        Vector3 RabaV;
-        RabaGameObject.transform.position = RabaV = pos;
+        float NewRabaY = RabasYpsosSave + RabaY;
+        Vector3 pos = RabaGameObject.transform.position;
+        pos.y = NewRabaY;
+        RabaGameObject.transform.position = pos;
         // The door rises at 1.2 units per second to 5.6, which takes about 4.7 s after the start
         // button is pressed.
         if (!(DoorY >= 5.6f))
@@ -1604,14 +1574,10 @@ public class JSelectMenu : MonoBehaviour
                 CarGo = 2;
             }
         }
-        float NewDoorY;
-        NewDoorY = DoorYpsosSave + DoorY;
-        Vector3 pos2;
-        pos2 = DoorMprostaGameObject.transform.position;
-        float DoorMY;
-        pos2.y = DoorMY = NewDoorY;
-        Vector3 DoorV;
-        DoorMprostaGameObject.transform.position = DoorV = pos2;
+        float NewDoorY = DoorYpsosSave + DoorY;
+        Vector3 pos2 = DoorMprostaGameObject.transform.position;
+        pos2.y = NewDoorY;
+        DoorMprostaGameObject.transform.position = pos2;
     }
 
     /// <summary>

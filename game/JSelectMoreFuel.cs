@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Screen that offers advert rewards: one fuel unit while fuel is 9 or less, or 1000 credits a
@@ -125,13 +124,13 @@ public class JSelectMoreFuel : MonoBehaviour
 		MetritisPosesForesPiraMoney = 1f;
 	}
 
-	public new virtual void OnGUI()
+	public virtual void OnGUI()
 	{
 		// Depth 2 puts this GUI behind any GUI drawn with a lower depth value.
 		GUI.depth = 2;
 		GUI.skin = GuiSkinLabel;
-		GUI.Label(new Rect((float)(Screen.width * 1 * 0), (float)Screen.height * 0.1f * 0f, (float)(Screen.width * 1), (float)Screen.height * 0.1f), string.Empty);
-		GUI.Label(new Rect((float)(Screen.width * 1 * 0), (float)Screen.height * 0.125f * 7f, (float)(Screen.width * 1), (float)Screen.height * 0.125f), string.Empty);
+		GUI.Label(new Rect(Screen.width * 1 * 0, Screen.height * 0.1f * 0f, Screen.width * 1, Screen.height * 0.1f), string.Empty);
+		GUI.Label(new Rect(Screen.width * 1 * 0, Screen.height * 0.125f * 7f, Screen.width * 1, Screen.height * 0.125f), string.Empty);
 		// Skin is picked by screen width so text scales: under 500, under 1200, under 1800, then
 		// the largest.
 		if (Screen.width < 500)
@@ -152,110 +151,110 @@ public class JSelectMoreFuel : MonoBehaviour
 		}
 		if (HaveWifi == 0f)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 9f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), WifiOFFTexture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 9f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), WifiOFFTexture);
 		}
 		if (HaveWifi == 1f)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 9f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), WifiONTexture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 9f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), WifiONTexture);
 		}
 		// Exactly one fuel texture matches any value: 0 or below, each whole value 1 to 10, then
 		// bands of ten (11-19, 20-29 ... 90-99), and 100 or more.
 		if (!(0 < JSelectMenu.PosoFuel))
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel00Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel00Texture);
 		}
 		if (JSelectMenu.PosoFuel == 1)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel01Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel01Texture);
 		}
 		if (JSelectMenu.PosoFuel == 2)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel02Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel02Texture);
 		}
 		if (JSelectMenu.PosoFuel == 3)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel03Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel03Texture);
 		}
 		if (JSelectMenu.PosoFuel == 4)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel04Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel04Texture);
 		}
 		if (JSelectMenu.PosoFuel == 5)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel05Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel05Texture);
 		}
 		if (JSelectMenu.PosoFuel == 6)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel06Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel06Texture);
 		}
 		if (JSelectMenu.PosoFuel == 7)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel07Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel07Texture);
 		}
 		if (JSelectMenu.PosoFuel == 8)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel08Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel08Texture);
 		}
 		if (JSelectMenu.PosoFuel == 9)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel09Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel09Texture);
 		}
 		if (JSelectMenu.PosoFuel == 10)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel10Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel10Texture);
 		}
 		// A fractional fuel value between 10 and 11 also falls in this band; fractions below 10
 		// match no texture.
 		if (!(JSelectMenu.PosoFuel <= 10) && !(20 <= JSelectMenu.PosoFuel))
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel10PlusTexture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel10PlusTexture);
 		}
 		if (!(JSelectMenu.PosoFuel < 20) && !(30 <= JSelectMenu.PosoFuel))
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel20Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel20Texture);
 		}
 		if (!(JSelectMenu.PosoFuel < 30) && !(40 <= JSelectMenu.PosoFuel))
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel30Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel30Texture);
 		}
 		if (!(JSelectMenu.PosoFuel < 40) && !(50 <= JSelectMenu.PosoFuel))
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel40Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel40Texture);
 		}
 		if (!(JSelectMenu.PosoFuel < 50) && !(60 <= JSelectMenu.PosoFuel))
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel50Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel50Texture);
 		}
 		if (!(JSelectMenu.PosoFuel < 60) && !(70 <= JSelectMenu.PosoFuel))
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel60Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel60Texture);
 		}
 		if (!(JSelectMenu.PosoFuel < 70) && !(80 <= JSelectMenu.PosoFuel))
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel70Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel70Texture);
 		}
 		if (!(JSelectMenu.PosoFuel < 80) && !(90 <= JSelectMenu.PosoFuel))
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel80Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel80Texture);
 		}
 		if (!(JSelectMenu.PosoFuel < 90) && !(100 <= JSelectMenu.PosoFuel))
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel90Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel90Texture);
 		}
 		if (!(JSelectMenu.PosoFuel < 100))
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.1f * 4.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), Fuel100Texture);
+			GUI.Label(new Rect(Screen.width * 0.1f * 4.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), Fuel100Texture);
 		}
 		// Black text drawn one pixel down and right, then white text over it, gives a drop shadow.
 		GUI.color = Color.black;
-		GUI.Label(new Rect((float)Screen.width * 0.1f * 0.5f + 1f, (float)Screen.height * 0.1f * 0f + 1f, (float)Screen.width * 0.1f * 4f, (float)Screen.height * 0.1f), RuntimeServices.op_Addition("Fuel: ", JSelectMenu.PosoFuel));
+		GUI.Label(new Rect(Screen.width * 0.1f * 0.5f + 1f, Screen.height * 0.1f * 0f + 1f, Screen.width * 0.1f * 4f, Screen.height * 0.1f), RuntimeServices.op_Addition("Fuel: ", JSelectMenu.PosoFuel));
 		GUI.color = Color.white;
-		GUI.Label(new Rect((float)Screen.width * 0.1f * 0.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f * 4f, (float)Screen.height * 0.1f), RuntimeServices.op_Addition("Fuel: ", JSelectMenu.PosoFuel));
+		GUI.Label(new Rect(Screen.width * 0.1f * 0.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f * 4f, Screen.height * 0.1f), RuntimeServices.op_Addition("Fuel: ", JSelectMenu.PosoFuel));
 		GUI.color = Color.black;
-		GUI.Label(new Rect((float)Screen.width * 0.1f * 5.5f + 1f, (float)Screen.height * 0.1f * 0f + 1f, (float)Screen.width * 0.1f * 4f, (float)Screen.height * 0.1f), RuntimeServices.op_Addition("Cr: ", PlayerCar_SUBARU.FilesDataDim[1]));
+		GUI.Label(new Rect(Screen.width * 0.1f * 5.5f + 1f, Screen.height * 0.1f * 0f + 1f, Screen.width * 0.1f * 4f, Screen.height * 0.1f), RuntimeServices.op_Addition("Cr: ", PlayerCar_SUBARU.FilesDataDim[1]));
 		GUI.color = Color.white;
-		GUI.Label(new Rect((float)Screen.width * 0.1f * 5.5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f * 4f, (float)Screen.height * 0.1f), RuntimeServices.op_Addition("Cr: ", PlayerCar_SUBARU.FilesDataDim[1]));
-		GUI.Label(new Rect((float)Screen.width * 0.2f * 0f, (float)Screen.height * 0.125f * 1.5f, (float)Screen.width * 0.2f * 1.5f, (float)Screen.height * 0.125f * 4.5f), ButtonVideoAdMobHowGetFuelsFuelTexture);
+		GUI.Label(new Rect(Screen.width * 0.1f * 5.5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f * 4f, Screen.height * 0.1f), RuntimeServices.op_Addition("Cr: ", PlayerCar_SUBARU.FilesDataDim[1]));
+		GUI.Label(new Rect(Screen.width * 0.2f * 0f, Screen.height * 0.125f * 1.5f, Screen.width * 0.2f * 1.5f, Screen.height * 0.125f * 4.5f), ButtonVideoAdMobHowGetFuelsFuelTexture);
 		// Metritis is the cooldown; Start sets it to -888 so this block is skipped until a reward
 		// sets it to 10.
 		if (!(Metritis < 0f))
@@ -263,9 +262,9 @@ public class JSelectMoreFuel : MonoBehaviour
 			// At 0.8 per second, stepped on the Repaint event alone (once a frame), a cooldown of 10
 			// lasts about 12.5 seconds; the shown number rounds up, so it reads 10 down to 1.
 			if (Event.current.type == EventType.Repaint) Metritis -= Time.deltaTime * 0.8f;
-			MetritisInt = (float)Mathf.CeilToInt(Metritis);
-			GUI.Label(new Rect((float)Screen.width * 0.2f * 1.5f, (float)Screen.height * 0.125f * 1.5f, (float)Screen.width * 0.2f * 2f, (float)Screen.height * 0.125f * 2f), RuntimeServices.op_Addition(string.Empty, MetritisInt));
-			if (GUI.Button(new Rect((float)Screen.width * 0.2f * 1.5f, (float)Screen.height * 0.125f * 4f, (float)Screen.width * 0.2f * 2f, (float)Screen.height * 0.125f * 2f), "saving ..."))
+			MetritisInt = Mathf.CeilToInt(Metritis);
+			GUI.Label(new Rect(Screen.width * 0.2f * 1.5f, Screen.height * 0.125f * 1.5f, Screen.width * 0.2f * 2f, Screen.height * 0.125f * 2f), RuntimeServices.op_Addition(string.Empty, MetritisInt));
+			if (GUI.Button(new Rect(Screen.width * 0.2f * 1.5f, Screen.height * 0.125f * 4f, Screen.width * 0.2f * 2f, Screen.height * 0.125f * 2f), "saving ..."))
 			{
 			}
 		}
@@ -273,33 +272,31 @@ public class JSelectMoreFuel : MonoBehaviour
 		// also needs fuel of 9 or less, so fuel tops out at 10 this way.
 		if (HaveWifi == 1f)
 		{
-			if (!(9 < JSelectMenu.PosoFuel) && !(0f < Metritis) && GUI.Button(new Rect((float)Screen.width * 0.2f * 1.5f, (float)Screen.height * 0.125f * 1.5f, (float)Screen.width * 0.2f * 2f, (float)Screen.height * 0.125f * 2f), ButtonVideoAdMobFuelTexture))
+			if (!(9 < JSelectMenu.PosoFuel) && !(0f < Metritis) && GUI.Button(new Rect(Screen.width * 0.2f * 1.5f, Screen.height * 0.125f * 1.5f, Screen.width * 0.2f * 2f, Screen.height * 0.125f * 2f), ButtonVideoAdMobFuelTexture))
 			{
 				// Reading before adding keeps the increment based on the stored value, then the
 				// new value is saved at once.
 				FileFuel.ReadFile();
-				float num = default(float);
-				num = JSelectMenu.PosoFuel + 1f;
-				JSelectMenu.PosoFuel = num;
+				JSelectMenu.PosoFuel += 1f;
 				Debug.Log(RuntimeServices.op_Addition("J001Go Poses Benzines exo akoma ", JSelectMenu.PosoFuel));
 				FileFuel.SaveFile();
 				// Only the last found ad object is destroyed before a new one is made, so one
 				// extra is removed per press.
 				Find = GameObject.FindGameObjectsWithTag("AdMobBannerInterstitialPrefab");
-				if (0 < Extensions.get_length(Find))
+				if (0 < Find.Length)
 				{
-					UnityEngine.Object.Destroy(Find[Extensions.get_length(Find) - 1]);
+					UnityEngine.Object.Destroy(Find[Find.Length - 1]);
 				}
 				LoadAdMob = UnityEngine.Object.Instantiate(Resources.Load("AdMobBannerInterstitialPrefab")) as GameObject;
 				Metritis = 10f;
 			}
 			// Counter goes 1, 2, 3; once above 2 the button hides until Start resets it.
-			if (!(0f < Metritis) && !(2f < MetritisPosesForesPiraMoney) && GUI.Button(new Rect((float)Screen.width * 0.2f * 1.5f, (float)Screen.height * 0.125f * 4f, (float)Screen.width * 0.2f * 2f, (float)Screen.height * 0.125f * 2f), ButtonVideoAdMobMoneyTexture))
+			if (!(0f < Metritis) && !(2f < MetritisPosesForesPiraMoney) && GUI.Button(new Rect(Screen.width * 0.2f * 1.5f, Screen.height * 0.125f * 4f, Screen.width * 0.2f * 2f, Screen.height * 0.125f * 2f), ButtonVideoAdMobMoneyTexture))
 			{
 				Find = GameObject.FindGameObjectsWithTag("AdMobBannerInterstitialPrefab");
-				if (0 < Extensions.get_length(Find))
+				if (0 < Find.Length)
 				{
-					UnityEngine.Object.Destroy(Find[Extensions.get_length(Find) - 1]);
+					UnityEngine.Object.Destroy(Find[Find.Length - 1]);
 				}
 				LoadAdMob = UnityEngine.Object.Instantiate(Resources.Load("AdMobBannerInterstitialPrefab")) as GameObject;
 				MetritisPosesForesPiraMoney += 1f;
@@ -307,17 +304,15 @@ public class JSelectMoreFuel : MonoBehaviour
 				// FilesDataDim holds credits.
 				FILES_DATA.CreateFile();
 				FILES_DATA.ReadFile();
-				float num2 = default(float);
-				num2 = PlayerCar_SUBARU.FilesDataDim[1] + 1000f;
-				PlayerCar_SUBARU.FilesDataDim[1] = num2;
+				PlayerCar_SUBARU.FilesDataDim[1] += 1000f;
 				FILES_DATA.SaveFile();
 				Metritis = 10f;
 			}
 		}
-		else if (GUI.Button(new Rect((float)Screen.width * 0.2f * 1.5f, (float)Screen.height * 0.125f * 1.5f, (float)Screen.width * 0.2f * 2f, (float)Screen.height * 0.125f * 2f), ButtonNoWifiTexture))
+		else if (GUI.Button(new Rect(Screen.width * 0.2f * 1.5f, Screen.height * 0.125f * 1.5f, Screen.width * 0.2f * 2f, Screen.height * 0.125f * 2f), ButtonNoWifiTexture))
 		{
 		}
-		if (GUI.Button(new Rect((float)Screen.width * 0.2f * 0f, (float)Screen.height * 0.125f * 7f, (float)Screen.width * 0.2f, (float)Screen.height * 0.125f), ButtonBackTexture))
+		if (GUI.Button(new Rect(Screen.width * 0.2f * 0f, Screen.height * 0.125f * 7f, Screen.width * 0.2f, Screen.height * 0.125f), ButtonBackTexture))
 		{
 			audio.Play();
 			audio.pitch = 1f;
@@ -329,7 +324,7 @@ public class JSelectMoreFuel : MonoBehaviour
 	/// <summary>
 	/// Connection state starts as offline and is only set online by a successful download.
 	/// </summary>
-	public new virtual void Start()
+	public virtual void Start()
 	{
 		FileFuel.CreateFile();
 		FileFuel.ReadFile();
@@ -355,8 +350,7 @@ public class JSelectMoreFuel : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator TestWifi()
 	{
-		string text = "http://images.earthcam.com/ec_metros/ourcams/fridays.jpg";
-		WWW www = new WWW(text);
+		WWW www = new WWW("http://images.earthcam.com/ec_metros/ourcams/fridays.jpg");
 		yield return www;
 		if (0 < www.bytesDownloaded)
 		{
@@ -375,7 +369,7 @@ public class JSelectMoreFuel : MonoBehaviour
 		www.Dispose();
 	}
 
-	public new virtual void Update()
+	public virtual void Update()
 	{
 		// A new check starts every frame, in addition to the timed ones below.
 		StartCoroutine(TestWifi());
@@ -389,7 +383,6 @@ public class JSelectMoreFuel : MonoBehaviour
 			{
 				StartCoroutine(TestWifi());
 				Counter = 0f;
-				Counter = 0f;
 			}
 		}
 		if (HaveWifi == 1f)
@@ -399,12 +392,11 @@ public class JSelectMoreFuel : MonoBehaviour
 			{
 				StartCoroutine(TestWifi());
 				Counter = 0f;
-				Counter = 0f;
 			}
 		}
 	}
 
-	public new virtual void Main()
+	public virtual void Main()
 	{
 	}
 }

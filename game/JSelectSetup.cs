@@ -50,15 +50,11 @@ public class JSelectSetup : MonoBehaviour
 
 	public string savedString;
 
-	public JSelectSetup()
-	{
-	}
-
-	public new virtual void OnGUI()
+	public virtual void OnGUI()
 	{
 		GUI.skin = GuiSkinLabel;
-		GUI.Label(new Rect((float)(Screen.width * 1 * 0), (float)Screen.height * 0.1f * 0f, (float)(Screen.width * 1), (float)Screen.height * 0.1f), string.Empty);
-		GUI.Label(new Rect((float)(Screen.width * 1 * 0), (float)Screen.height * 0.125f * 7f, (float)(Screen.width * 1), (float)Screen.height * 0.125f), string.Empty);
+		GUI.Label(new Rect(Screen.width * 1 * 0, Screen.height * 0.1f * 0f, Screen.width * 1, Screen.height * 0.1f), string.Empty);
+		GUI.Label(new Rect(Screen.width * 1 * 0, Screen.height * 0.125f * 7f, Screen.width * 1, Screen.height * 0.125f), string.Empty);
 		if (Screen.width < 500)
 		{
 			GUI.skin = GuiSkin1;
@@ -75,9 +71,9 @@ public class JSelectSetup : MonoBehaviour
 		{
 			GUI.skin = GuiSkin4;
 		}
-		GUI.Label(new Rect((float)Screen.width * 0.1f * 0f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.1f), "Setup");
-		GUI.Label(new Rect((float)Screen.width * 0.1f * 5f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f * 2f, (float)Screen.height * 0.1f), "DRAROVO");
-		GUI.Label(new Rect((float)Screen.width * 0.1f * 7f, (float)Screen.height * 0.1f * 0f, (float)Screen.width * 0.1f * 2f, (float)Screen.height * 0.1f), "GAMES");
+		GUI.Label(new Rect(Screen.width * 0.1f * 0f, Screen.height * 0.1f * 0f, Screen.width * 0.1f, Screen.height * 0.1f), "Setup");
+		GUI.Label(new Rect(Screen.width * 0.1f * 5f, Screen.height * 0.1f * 0f, Screen.width * 0.1f * 2f, Screen.height * 0.1f), "DRAROVO");
+		GUI.Label(new Rect(Screen.width * 0.1f * 7f, Screen.height * 0.1f * 0f, Screen.width * 0.1f * 2f, Screen.height * 0.1f), "GAMES");
 		// A nonzero speed from JSelectCountry is copied; otherwise the speed shrinks by 1.1 each
 		// GUI call toward zero in either direction.
 		if (0 != JSelectCountry.GuiHowFastMoveLR)
@@ -93,7 +89,7 @@ public class JSelectSetup : MonoBehaviour
 			GuiMoveLRmioneteSiga /= 1.1f;
 		}
 		// Movement stops at 200 pixels short of the right edge and at -50 on the left.
-		if (!(GuiMoveLRmioneteSiga <= (float)0) && !(GuiMoveLR >= (float)(Screen.width - 200)))
+		if (!(GuiMoveLRmioneteSiga <= 0f) && !(GuiMoveLR >= Screen.width - 200))
 		{
 			GuiMoveLR += GuiMoveLRmioneteSiga;
 		}
@@ -105,7 +101,7 @@ public class JSelectSetup : MonoBehaviour
 		if (ResetFiles == 0)
 		{
 			GUI.contentColor = Color.white;
-			if (GUI.Button(new Rect((float)Screen.width * 0.2f * 1.5f, (float)Screen.height * 0.125f * 1.5f, (float)Screen.width * 0.2f * 2f, (float)Screen.height * 0.125f * 2f), "Reset game"))
+			if (GUI.Button(new Rect(Screen.width * 0.2f * 1.5f, Screen.height * 0.125f * 1.5f, Screen.width * 0.2f * 2f, Screen.height * 0.125f * 2f), "Reset game"))
 			{
 				ResetFiles = 1;
 			}
@@ -113,7 +109,7 @@ public class JSelectSetup : MonoBehaviour
 		if (ResetFiles == 1)
 		{
 			GUI.contentColor = Color.red;
-			if (GUI.Button(new Rect((float)Screen.width * 0.2f * 1.5f, (float)Screen.height * 0.125f * 1.5f, (float)Screen.width * 0.2f * 2f, (float)Screen.height * 0.125f * 2f), "WARNING\nreset game ?"))
+			if (GUI.Button(new Rect(Screen.width * 0.2f * 1.5f, Screen.height * 0.125f * 1.5f, Screen.width * 0.2f * 2f, Screen.height * 0.125f * 2f), "WARNING\nreset game ?"))
 			{
 				ResetFiles = 2;
 			}
@@ -123,16 +119,16 @@ public class JSelectSetup : MonoBehaviour
 			// At 1.2 per second the countdown from 10 takes about 8.3 seconds. It steps on the
 			// Repaint event alone, once a frame, however many events OnGUI runs for.
 			if (Event.current.type == EventType.Repaint) Counter -= Time.deltaTime * 1.2f;
-			CounterInt = (float)Mathf.CeilToInt(Counter);
+			CounterInt = Mathf.CeilToInt(Counter);
 			if (!(0f < Counter))
 			{
 				Counter = 0f;
 			}
 			GUI.contentColor = Color.white;
-			GUI.Label(new Rect((float)Screen.width * 0.2f * 1.5f, (float)Screen.height * 0.125f * 1.5f, (float)Screen.width * 0.2f * 2f, (float)Screen.height * 0.125f * 2f), RuntimeServices.op_Addition(string.Empty, CounterInt));
+			GUI.Label(new Rect(Screen.width * 0.2f * 1.5f, Screen.height * 0.125f * 1.5f, Screen.width * 0.2f * 2f, Screen.height * 0.125f * 2f), RuntimeServices.op_Addition(string.Empty, CounterInt));
 			GUI.contentColor = Color.green;
 			// Cancel restores the countdown to 10 so a later confirm starts from the full time.
-			if (GUI.Button(new Rect((float)Screen.width * 0.2f * 1.5f, (float)Screen.height * 0.125f * 4f, (float)Screen.width * 0.2f * 2f, (float)Screen.height * 0.125f * 2f), "Cancel ..."))
+			if (GUI.Button(new Rect(Screen.width * 0.2f * 1.5f, Screen.height * 0.125f * 4f, Screen.width * 0.2f * 2f, Screen.height * 0.125f * 2f), "Cancel ..."))
 			{
 				Counter = 10f;
 				ResetFiles = 0;
@@ -153,7 +149,7 @@ public class JSelectSetup : MonoBehaviour
 			}
 		}
 		GUI.contentColor = Color.white;
-		if (GUI.Button(new Rect((float)Screen.width * 0.2f * 0f, (float)Screen.height * 0.125f * 7f, (float)Screen.width * 0.2f, (float)Screen.height * 0.125f), ButtonBackTexture))
+		if (GUI.Button(new Rect(Screen.width * 0.2f * 0f, Screen.height * 0.125f * 7f, Screen.width * 0.2f, Screen.height * 0.125f), ButtonBackTexture))
 		{
 			audio.Play();
 			audio.pitch = 1f;
@@ -161,7 +157,7 @@ public class JSelectSetup : MonoBehaviour
 		}
 	}
 
-	public new virtual void Start()
+	public virtual void Start()
 	{
 		ResetFiles = 0;
 		// Countdown length for the reset; it is only restored on cancel or a new Start.
@@ -170,11 +166,11 @@ public class JSelectSetup : MonoBehaviour
 		audio.Stop();
 	}
 
-	public new virtual void Update()
+	public virtual void Update()
 	{
 	}
 
-	public new virtual void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -1,4 +1,4 @@
-// A small stand-in for the UnityScript.Lang runtime (Array and Extensions), not the real one:
+// A small stand-in for the UnityScript.Lang runtime (Array), not the real one:
 // only the members the game's scripts call.
 using System.Collections.Generic;
 
@@ -27,14 +27,6 @@ namespace UnityScript.Lang
 		{
 			get { return this[(int)index]; }
 			set { this[(int)index] = value; }
-		}
-	}
-
-	public static class Extensions
-	{
-		public static int get_length(System.Array a)
-		{
-			return a.Length;
 		}
 	}
 }

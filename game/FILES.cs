@@ -471,13 +471,10 @@ public class FILES : MonoBehaviour
         {
 
 
-            string SubText = string.Empty;
-            string SubBig = string.Empty;
-
-            SubText = ((string)PlayerCar_SUBARU.Recors1[i2]);
+            string SubText = (string)PlayerCar_SUBARU.Recors1[i2];
             // Substring(0, 2) throws if Recors1[i2] is null or shorter than two chars, so every
             // one of the 120 slots must hold a full time string before saving.
-            SubBig = SubText.Substring(0, 2);
+            string SubBig = SubText.Substring(0, 2);
             // A row whose first field starts with "99" has no real time, so the third column is
             // written from the preset check table, not from Recors3, and its flag is forced to
             // "no". The check table is filled only by CreateFile, so that must have run before
@@ -506,12 +503,6 @@ public class FILES : MonoBehaviour
     /// </summary>
     public static void ReadFile()
     {
-        string LineText = string.Empty;
-        string Eks1 = string.Empty;
-        string Eks2 = string.Empty;
-        string Eks3 = string.Empty;
-        string Eks4 = string.Empty;
-
         string filePath = Application.persistentDataPath + "/" + fileName;
         // The full path is kept in SaveTestText so it can be shown or inspected. It is set even
         // when the file does not exist.
@@ -538,14 +529,10 @@ public class FILES : MonoBehaviour
                 // Fixed-width parse: each row is three 8-char "NN:NN:NN" fields and a 2-char flag,
                 // each separated by one space, so fields start at 0, 9, 18 and 27. A row shorter
                 // than 29 chars makes Substring throw, and a longer one has its excess ignored.
-                Eks1 = line.Substring(0, 8);
-                Eks2 = line.Substring(9, 8);
-                Eks3 = line.Substring(18, 8);
-                Eks4 = line.Substring(27, 2);
-                PlayerCar_SUBARU.Recors1[m] = Eks1;
-                PlayerCar_SUBARU.Recors2[m] = Eks2;
-                PlayerCar_SUBARU.Recors3[m] = Eks3;
-                PlayerCar_SUBARU.OkNoPinakas[m] = Eks4;
+                PlayerCar_SUBARU.Recors1[m] = line.Substring(0, 8);
+                PlayerCar_SUBARU.Recors2[m] = line.Substring(9, 8);
+                PlayerCar_SUBARU.Recors3[m] = line.Substring(18, 8);
+                PlayerCar_SUBARU.OkNoPinakas[m] = line.Substring(27, 2);
 
 
                 m++;

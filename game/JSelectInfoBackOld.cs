@@ -22,7 +22,7 @@ public class JSelectInfoBackOld : MonoBehaviour
 	{
         // Only two skins here, with the split at a width of 500.
         if( Screen.width < 500){GUI.skin = GuiSkin1;}else{GUI.skin = GuiSkin2;}
-        GUI.Label(new Rect((float)(0),(float)(-4),Screen.width,Screen.height / 8),MenuTexture);
+        GUI.Label(new Rect(0,-4,Screen.width,Screen.height / 8),MenuTexture);
     
         GUI.Label(new Rect(5,   1,   Screen.width / 5, Screen.height / 12), "Info");
         GUI.Label(new Rect(Screen.width / 1.55f,           1, Screen.width / 1.4f,   Screen.height / 12), "DRAROVO GAMES");

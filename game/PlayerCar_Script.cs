@@ -47,10 +47,10 @@ public class PlayerCar_Script : MonoBehaviour
 		rigidbody.drag = rigidbody.velocity.magnitude/250;
 		// CurrentGear must stay inside GearRatio, or this indexing throws every frame.
 		EngineRPM = ((FrontLeftWheel.rpm+FrontRightWheel.rpm)/2)*GearRatio[CurrentGear];
-		Speed = ((int)Mathf.Abs((float)((FrontLeftWheel.rpm+FrontRightWheel.rpm)/2)*GearRatio[CurrentGear]));
+		Speed = (int)Mathf.Abs((FrontLeftWheel.rpm+FrontRightWheel.rpm)/2*GearRatio[CurrentGear]);
 		ShiftGears();
 		// Pitch is 1/1.4 at rest and rises to 2/1.4 at MaxEngineRPM; it is clamped at 2 below.
-		audio.pitch = (Mathf.Abs((float)(EngineRPM/MaxEngineRPM))+1)/(float)1.4;
+		audio.pitch = (Mathf.Abs(EngineRPM/MaxEngineRPM)+1)/1.4f;
 		if(audio.pitch>2)
 		{
 			audio.pitch = 2;
@@ -174,7 +174,7 @@ public class PlayerCar_Script : MonoBehaviour
 		{
 			gearLength = GearRatio.Length-1;
 			newGear = CurrentGear;
-			for(var i = 0; i <= gearLength; i+=1)
+			for(var i = 0; i <= gearLength; i++)
 			{
 				if(FrontLeftWheel.rpm*GearRatio[i]<MaxEngineRPM)
 				{
@@ -188,7 +188,7 @@ public class PlayerCar_Script : MonoBehaviour
 		{
 			gearLength = GearRatio.Length-1;
 			newGear = CurrentGear;
-			for(var j = gearLength; j >= 0; j+=-1)
+			for(var j = gearLength; j >= 0; j--)
 			{
 				if(FrontLeftWheel.rpm*GearRatio[j]>MinEngineRPM)
 				{

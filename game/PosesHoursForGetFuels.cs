@@ -72,25 +72,23 @@ public class PosesHoursForGetFuels : MonoBehaviour
 	/// </summary>
 	public virtual void CheckHours()
 	{
-		string lastPauseDay;
-		lastPauseDay = PlayerPrefs.GetString("LaunchDate");
+		string lastPauseDay = PlayerPrefs.GetString("LaunchDate");
 		if(!System.DateTime.TryParse(lastPauseDay, out _))
 		{
 			lastPauseDay = System.DateTime.Now.ToString();
 			PlayerPrefs.SetString("LaunchDate", lastPauseDay);
 		}
 
-		System.DateTime lastPauseDaySystemDate = default(System.DateTime);
+		System.DateTime lastPauseDaySystemDate;
 		System.DateTime.TryParse(lastPauseDay, out lastPauseDaySystemDate);
 		System.DateTime currentTime = System.DateTime.Now;
 		System.TimeSpan difference = currentTime.Subtract(lastPauseDaySystemDate);
-		long hoursDiff = difference.Days;
-		long hoursDiff2 = difference.Hours;
-		long hoursDiff3 = difference.Minutes;
-		long hoursDiff4 = difference.Seconds;
+		long diffDays = difference.Days;
+		long diffHours = difference.Hours;
+		long diffMinutes = difference.Minutes;
+		long diffSeconds = difference.Seconds;
 		Seconds = difference.Seconds;
-		float fuels;
-		fuels = JSelectMenu.PosoFuel;
+		float fuels = JSelectMenu.PosoFuel;
 		float FinalPosaFuel;
 		// Full fuel keeps resetting the clock, so time spent full earns nothing later.
 		if(fuels>=10)
@@ -98,11 +96,10 @@ public class PosesHoursForGetFuels : MonoBehaviour
 			lastPauseDay = System.DateTime.Now.ToString();
 			PlayerPrefs.SetString("LaunchDate", lastPauseDay);
 		}
-		YpologismosPosaMinutesPerasan = hoursDiff*24*60+hoursDiff2*60+hoursDiff3;
-		YpologismosPosaSecondsPerasan = hoursDiff*24*60*60+hoursDiff2*60*60+hoursDiff3*60+hoursDiff4;
-		float YpologisimoFuelsPlintikou;
+		YpologismosPosaMinutesPerasan = diffDays*24*60+diffHours*60+diffMinutes;
+		YpologismosPosaSecondsPerasan = diffDays*24*60*60+diffHours*60*60+diffMinutes*60+diffSeconds;
 		// Each full ten minutes gives one unit: 25 minutes gives 2.
-		YpologisimoFuelsPlintikou = YpologismosPosaMinutesPerasan/10;
+		float YpologisimoFuelsPlintikou = YpologismosPosaMinutesPerasan/10;
 		FinalPosaFuel = Mathf.FloorToInt(YpologisimoFuelsPlintikou);
 		if(FinalPosaFuel<10 && FinalPosaFuel+fuels<=10)
 		{

@@ -21,26 +21,26 @@ public class SkidMarks : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Vector3 correspondingCollider = CorrespondingCollider.transform.TransformPoint(CorrespondingCollider.center);
-		RaycastHit destination;
+		Vector3 wheelCentre = CorrespondingCollider.transform.TransformPoint(CorrespondingCollider.center);
+		RaycastHit hit;
 		// The ray reaches suspension travel plus radius; when nothing is hit the wheel counts as
 		// fully extended.
-		if(Physics.Raycast(correspondingCollider, -CorrespondingCollider.transform.up, out destination, CorrespondingCollider.suspensionDistance+CorrespondingCollider.radius))
+		if(Physics.Raycast(wheelCentre, -CorrespondingCollider.transform.up, out hit, CorrespondingCollider.suspensionDistance+CorrespondingCollider.radius))
 		{
-			transform.position = destination.point+CorrespondingCollider.transform.up*CorrespondingCollider.radius;
+			transform.position = hit.point+CorrespondingCollider.transform.up*CorrespondingCollider.radius;
 		}
 		else
 		{
-			transform.position = correspondingCollider-CorrespondingCollider.transform.up*CorrespondingCollider.suspensionDistance;
+			transform.position = wheelCentre-CorrespondingCollider.transform.up*CorrespondingCollider.suspensionDistance;
 		}
-		WheelHit WheelAn = default(WheelHit);
-		CorrespondingCollider.GetGroundHit(out WheelAn);
+		WheelHit wheelHit;
+		CorrespondingCollider.GetGroundHit(out wheelHit);
 		// A positive FreezeMetritis forces a new mark segment on the next slip.
 		if(PlayerCar_SUBARU.FreezeMetritis>0)
 		{
 			CreateNew = 0;
 		}
-		if(Mathf.Abs(WheelAn.sidewaysSlip)>7.5f)
+		if(Mathf.Abs(wheelHit.sidewaysSlip)>7.5f)
 		{
 			// One prefab is created per slip episode and then dragged along; earlier ones stay in
 			// the scene.
@@ -52,7 +52,7 @@ public class SkidMarks : MonoBehaviour
 			NewSkidMarkPrefab.transform.position = transform.position;
 			NewSkidMarkPrefab.transform.rotation = transform.rotation;
 		}
-		else if(Mathf.Abs(WheelAn.sidewaysSlip)<=7.5f)
+		else if(Mathf.Abs(wheelHit.sidewaysSlip)<=7.5f)
 		{
 			CreateNew = 0;
 		}

@@ -22,16 +22,14 @@ public class SkoniLigoPoli : MonoBehaviour
 		particleEmitter.maxSize = 0.2f+PlayerCar_SUBARU.RigidbodyVelocityMagnitude/8;
 		particleEmitter.minEnergy = 0.01f;
 		particleEmitter.maxEnergy = 0.9f;
-		var worldVelocity = 0;
 		Vector3 emitterVelocity = particleEmitter.worldVelocity;
-		emitterVelocity.z = worldVelocity;
+		emitterVelocity.z = 0;
 		particleEmitter.worldVelocity = emitterVelocity;
 		// Dust is pushed backward along z only when speed is above 6 and Speed is above 1.
 		if(!(PlayerCar_SUBARU.RigidbodyVelocityMagnitude<=6 || PlayerCar_SUBARU.Speed<=1))
 		{
-			worldVelocity = -3;
 			emitterVelocity = particleEmitter.worldVelocity;
-			emitterVelocity.z = worldVelocity;
+			emitterVelocity.z = -3;
 			particleEmitter.worldVelocity = emitterVelocity;
 		}
 	}

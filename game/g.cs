@@ -14,9 +14,7 @@ public class g : MonoBehaviour
 		// unread data.
 		FILES_DATA.CreateFile();
 		FILES_DATA.ReadFile();
-		float files;
-		files = PlayerCar_SUBARU.FilesDataDim[5]+10;
-		PlayerCar_SUBARU.FilesDataDim[5] = files;
+		PlayerCar_SUBARU.FilesDataDim[5] += 10;
 		FILES_DATA.SaveFile();
 	}
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 22, 13 (joysticks) and 24: scripts no scene of the game loads, placed on objects as a scene would hold them.</summary>
+/// <summary>Scripts no scene of the game loads (PlayerCar_Script with its joysticks, IFpressCube), placed on objects as a scene would hold them.</summary>
 public class CarTests : GameTest
 {
 	/// <summary>A car built like the track's: a 7 kg body, four wheels at its corners turned to drive along
@@ -34,7 +34,7 @@ public class CarTests : GameTest
 		new[] { car.FrontLeftWheel.brakeTorque, car.FrontRightWheel.brakeTorque, car.RealLeftWheel.brakeTorque, car.RealRightWheel.brakeTorque };
 
 	[Fact]
-	public void Job22_GearsFromRpmThrottleAndBrakesFromTheKeysSteeringNear180()
+	public void GearsFromRpmThrottleAndBrakesFromTheKeysSteeringNear180()
 	{
 		var car = Car();
 		Host.Axes["Vertical"] = 1;
@@ -78,7 +78,7 @@ public class CarTests : GameTest
 	}
 
 	[Fact]
-	public void Job13_TheJoysticksDrivePlayerCarScript()
+	public void TheJoysticksDrivePlayerCarScript()
 	{
 		var car = Car();
 		new GameObject("JoystickUp").AddComponent<JoystickUp>();
@@ -115,7 +115,7 @@ public class CarTests : GameTest
 	}
 
 	[Fact]
-	public void Job24_AMovingTouchDragsTheCube()
+	public void AMovingTouchDragsTheCube()
 	{
 		var cube = new GameObject("Cube").AddComponent<IFpressCube>().transform;
 		Run("hold 400 240 5");   // a touch that does not move

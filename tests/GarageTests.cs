@@ -34,8 +34,6 @@ public class GarageTests : GameTest
 		Run("frames 1");
 	}
 
-	// ---------- jobs ----------
-
 	[Fact]
 	public void PrivacyOverlayBlocksTheGarageUntilApprovedAndStaysAwayNextRun()
 	{

@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 10-15: the race in a track scene (stage 1, "03t1_01", a 200 m straight, target 00:25:01).</summary>
+/// <summary>The race in a track scene (stage 1, "03t1_01", a 200 m straight, target 00:25:01).</summary>
 public class RaceTests : GameTest
 {
 	PlayerCar_SUBARU car;
@@ -44,7 +44,7 @@ public class RaceTests : GameTest
 	static string Clock(int packed) => $"00:{packed / 100:00}:{packed % 100:00}";
 
 	[Fact]
-	public void Job10_CountdownLapClockCheckpointsAndAWinningFinish()
+	public void CountdownLapClockCheckpointsAndAWinningFinish()
 	{
 		Track();
 		Host.Keys.Add("up");
@@ -84,7 +84,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void Job10_ATrackStartedDirectlyRacesAsTrack13OnTheSavedGame()
+	public void ATrackStartedDirectlyRacesAsTrack13OnTheSavedGame()
 	{
 		Start(0);   // a garage run saves the game
 		var saved = SaveFile("data01.txt");
@@ -102,7 +102,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void Job11_PauseSlowsTimeToOnePercentPlayResumesRestartAndLeaveLoadTheirScenes()
+	public void PauseSlowsTimeToOnePercentPlayResumesRestartAndLeaveLoadTheirScenes()
 	{
 		Track();
 		Countdown();
@@ -130,7 +130,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void Job12_NitroPushesUpForAThirdOfASecondAndAHardLandingBreaksTheWheelsAndLoses()
+	public void NitroPushesUpForAThirdOfASecondAndAHardLandingBreaksTheWheelsAndLoses()
 	{
 		Track();
 		Countdown();
@@ -158,7 +158,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void Job12_GroundTypesAndTheRespawnPointFreezeThenFreeTheCar()
+	public void GroundTypesAndTheRespawnPointFreezeThenFreeTheCar()
 	{
 		Track();
 		Countdown();
@@ -186,7 +186,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void Job13_TheOnScreenArrowsDriveTheCar()
+	public void TheOnScreenArrowsDriveTheCar()
 	{
 		Track();
 		Countdown();
@@ -221,7 +221,7 @@ public class RaceTests : GameTest
 		Assert.True((expected - actual).magnitude < tolerance, $"expected {expected}, got {actual}");
 
 	[Fact]
-	public void Job14_CamerasFollowTheCarAsTheirCodeComputes()
+	public void CamerasFollowTheCarAsTheirCodeComputes()
 	{
 		Track();
 		Countdown();
@@ -264,7 +264,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void Job15_SkidMarksDustAndTheTurningBarrier()
+	public void SkidMarksDustAndTheTurningBarrier()
 	{
 		Track();
 		Countdown();

@@ -1494,47 +1494,47 @@ public class PlayerCar_SUBARU : MonoBehaviour
 		FrontLeftWheelsidewaysFrictionstiffnessSAVE=FrontLeftWheel.sidewaysFriction.stiffness;
 
 
-		WheelFrictionCurve FLc10 = FrontRightWheel.forwardFriction;
-		FLc10.extremumSlip = VextremumSlip;
-		FrontRightWheel.forwardFriction = FLc10;
+		WheelFrictionCurve forwardFR1 = FrontRightWheel.forwardFriction;
+		forwardFR1.extremumSlip = VextremumSlip;
+		FrontRightWheel.forwardFriction = forwardFR1;
 		
-		WheelFrictionCurve FLc11 = FrontRightWheel.forwardFriction;
-		FLc11.extremumValue = VextremumValue;
-		FrontRightWheel.forwardFriction = FLc11;
+		WheelFrictionCurve forwardFR2 = FrontRightWheel.forwardFriction;
+		forwardFR2.extremumValue = VextremumValue;
+		FrontRightWheel.forwardFriction = forwardFR2;
 		
-		WheelFrictionCurve FLc12 = FrontRightWheel.forwardFriction;
-		FLc12.asymptoteSlip = VasymptoteSlip;
-		FrontRightWheel.forwardFriction = FLc12;
+		WheelFrictionCurve forwardFR3 = FrontRightWheel.forwardFriction;
+		forwardFR3.asymptoteSlip = VasymptoteSlip;
+		FrontRightWheel.forwardFriction = forwardFR3;
 		
-		WheelFrictionCurve FLc13 = FrontRightWheel.forwardFriction;
-		FLc13.asymptoteValue = VasymptoteValue;
-		FrontRightWheel.forwardFriction = FLc13;
+		WheelFrictionCurve forwardFR4 = FrontRightWheel.forwardFriction;
+		forwardFR4.asymptoteValue = VasymptoteValue;
+		FrontRightWheel.forwardFriction = forwardFR4;
 		
-		WheelFrictionCurve FLc14 = FrontRightWheel.forwardFriction;
-		FLc14.stiffness = Vstiffness*GlistreiMprosta;
-		FrontRightWheel.forwardFriction = FLc14;
+		WheelFrictionCurve forwardFR5 = FrontRightWheel.forwardFriction;
+		forwardFR5.stiffness = Vstiffness*GlistreiMprosta;
+		FrontRightWheel.forwardFriction = forwardFR5;
 		FrontRightWheelforwardFrictionstiffnessSAVE=FrontRightWheel.forwardFriction.stiffness;
 		
 
-		WheelFrictionCurve FLc22 = FrontRightWheel.sidewaysFriction;
-		FLc22.extremumSlip = VextremumSlip;
-		FrontRightWheel.sidewaysFriction = FLc22;
+		WheelFrictionCurve sidewaysFR1 = FrontRightWheel.sidewaysFriction;
+		sidewaysFR1.extremumSlip = VextremumSlip;
+		FrontRightWheel.sidewaysFriction = sidewaysFR1;
 		
-		WheelFrictionCurve FLc23 = FrontRightWheel.sidewaysFriction;
-		FLc23.extremumValue = VextremumValue;
-		FrontRightWheel.sidewaysFriction = FLc23;
+		WheelFrictionCurve sidewaysFR2 = FrontRightWheel.sidewaysFriction;
+		sidewaysFR2.extremumValue = VextremumValue;
+		FrontRightWheel.sidewaysFriction = sidewaysFR2;
 		
-		WheelFrictionCurve FLc24 = FrontRightWheel.sidewaysFriction;
-		FLc24.asymptoteSlip = VasymptoteSlip;
-		FrontRightWheel.sidewaysFriction = FLc24;
+		WheelFrictionCurve sidewaysFR3 = FrontRightWheel.sidewaysFriction;
+		sidewaysFR3.asymptoteSlip = VasymptoteSlip;
+		FrontRightWheel.sidewaysFriction = sidewaysFR3;
 		
-		WheelFrictionCurve FLc25 = FrontRightWheel.sidewaysFriction;
-		FLc25.asymptoteValue = VasymptoteValue;
-		FrontRightWheel.sidewaysFriction = FLc25;
+		WheelFrictionCurve sidewaysFR4 = FrontRightWheel.sidewaysFriction;
+		sidewaysFR4.asymptoteValue = VasymptoteValue;
+		FrontRightWheel.sidewaysFriction = sidewaysFR4;
 		
-		WheelFrictionCurve FLc26 = FrontRightWheel.sidewaysFriction;
-		FLc26.stiffness = Vstiffness*GlistreiPlai;
-		FrontRightWheel.sidewaysFriction = FLc26;
+		WheelFrictionCurve sidewaysFR5 = FrontRightWheel.sidewaysFriction;
+		sidewaysFR5.stiffness = Vstiffness*GlistreiPlai;
+		FrontRightWheel.sidewaysFriction = sidewaysFR5;
 		FrontRightWheelsidewaysFrictionstiffnessSAVE=FrontRightWheel.sidewaysFriction.stiffness;
 		
 
@@ -1997,27 +1997,27 @@ public class PlayerCar_SUBARU : MonoBehaviour
 			}
 			if (FrontRightWheel!=null)
 			{
-			WheelFrictionCurve FLc14 = FrontRightWheel.forwardFriction;
-			FLc14.stiffness = MprostaStiffness;
-			FrontRightWheel.forwardFriction = FLc14; 
-			WheelFrictionCurve FLc14s = FrontRightWheel.sidewaysFriction;
-			FLc14s.stiffness = PlagiaStiffness;
-			FrontRightWheel.sidewaysFriction = FLc14s;
+			WheelFrictionCurve forwardFR = FrontRightWheel.forwardFriction;
+			forwardFR.stiffness = MprostaStiffness;
+			FrontRightWheel.forwardFriction = forwardFR; 
+			WheelFrictionCurve sidewaysFR = FrontRightWheel.sidewaysFriction;
+			sidewaysFR.stiffness = PlagiaStiffness;
+			FrontRightWheel.sidewaysFriction = sidewaysFR;
 			}
 			if (RealLeftWheel!=null)
 			{
 			WheelFrictionCurve forwardRLc5 = RealLeftWheel.forwardFriction;
 			forwardRLc5.stiffness = MprostaStiffness;
 			RealLeftWheel.forwardFriction = forwardRLc5;
-			WheelFrictionCurve sidewaysRR5 = RealLeftWheel.sidewaysFriction;
-			sidewaysRR5.stiffness = PlagiaStiffness;
-			RealLeftWheel.sidewaysFriction = sidewaysRR5;
+			WheelFrictionCurve sidewaysRL5 = RealLeftWheel.sidewaysFriction;
+			sidewaysRL5.stiffness = PlagiaStiffness;
+			RealLeftWheel.sidewaysFriction = sidewaysRL5;
 			}
 			if (RealRightWheel!=null)
 			{
-			WheelFrictionCurve forwardRLc6 = RealRightWheel.forwardFriction;
-			forwardRLc6.stiffness = MprostaStiffness;
-			RealRightWheel.forwardFriction = forwardRLc6;
+			WheelFrictionCurve forwardRR6 = RealRightWheel.forwardFriction;
+			forwardRR6.stiffness = MprostaStiffness;
+			RealRightWheel.forwardFriction = forwardRR6;
 			WheelFrictionCurve sidewaysRR6 = RealRightWheel.sidewaysFriction;
 			sidewaysRR6.stiffness = PlagiaStiffness;
 			RealRightWheel.sidewaysFriction = sidewaysRR6;
